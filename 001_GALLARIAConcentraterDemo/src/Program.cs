@@ -1,7 +1,6 @@
 using System;
 using GALLARIA;
 using GALLARIA.EventArguments;
-using GALLARIA.Devices;
 
 namespace GALLARIA_Concentrater_Demo
 {

@@ -225,7 +225,7 @@ namespace GALLARIA
 
                 if (USB_HID.InitPKTUSB() == ErrorStatus.Succeeded)
                 {                    
-                    connectedDeviceList = USB_HID.GetWELVIZODeviceList();
+                    connectedDeviceList = USB_HID.GetPKTDeviceList();
                     bufferSize = USB_HID.DataBufferSize();
                     version = USB_HID.GetVersion();
 
@@ -658,7 +658,7 @@ namespace GALLARIA
             // Only this overload reloads the device list; the array overload below sets the filter
             // without refreshing it.
             UsagePageFilter = new ushort[] { filter };
-            connectedDeviceList = USB_HID.GetWELVIZODeviceList();
+            connectedDeviceList = USB_HID.GetPKTDeviceList();
 
         }
 
@@ -769,7 +769,7 @@ namespace GALLARIA
             }
             // The list is replaced before the second search, so find holds the old entry and found
             // the new one; reversing these steps would compare a list with itself.
-            connectedDeviceList = USB_HID.GetWELVIZODeviceList();
+            connectedDeviceList = USB_HID.GetPKTDeviceList();
             
             int foundDevices1 = connectedDeviceList.Count;
             

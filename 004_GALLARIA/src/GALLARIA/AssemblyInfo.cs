@@ -1,0 +1,3 @@
+using System.Reflection;
+
+[assembly: AssemblyFileVersion(GALLARIA.GALLARIA_Class.ASSEMBLYVERSION)]

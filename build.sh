@@ -1,0 +1,18 @@
+#!/bin/bash
+# Builds the stand-ins, GALLARIA.dll, the three programs and the tests into out/, then runs the
+# tests. Needs mono-complete, gcc and the .NET SDK (see .ci/run).
+set -e
+cd "$(dirname "$0")"
+mkdir -p out/tests
+for dir in out out/tests; do
+    gcc -O2 -shared -fPIC -o $dir/PKTUSB64.dll stubs/PKTUSB64.c -lpthread
+    gcc -O2 -shared -fPIC -o $dir/libkernel32.so stubs/kernel32.c
+done
+dotnet build GALLARIA.sln -nologo -v q
+# The tests run with their own settings folder and simulation folder.
+rm -rf out/tests/home out/tests/sim
+mkdir -p out/tests/home out/tests/sim
+cd out/tests
+XDG_CONFIG_HOME="$PWD/home" HOME="$PWD/home" PKTUSB_SIM="$PWD/sim" \
+    mono "$(find ~/.nuget/packages/xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net48*' | head -1)" \
+    Tests.dll -noshadow -noappdomain -parallel none "$@"

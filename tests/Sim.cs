@@ -20,7 +20,7 @@ namespace Tests
 
         public const string Keyboard = "hid-kbd1;0x0AEA;0x0B07;0xFFFA;Copyright (c) ObreLio\\nMCI 128 605/3120\\n2026-01-15\\nBL LCD 1.2\\nID MCI128\\nSN 1001\\nHW 42";
         public const string Ocr = "hid-ocr1;0x0AEA;0x0B50;0xFFF9;\\x0E\\x10Copyright (c) ObreLio\\x11OCR 605/3050\\x122025-11-02\\x132002\\x14-\\x15PKT4000\\x16PKT4000-OCR\\x0F";
-        public const string Exetime = "hid-kbd2;0x0AEA;0x0910;0xFFFA;Copyright (c) ObreLio\\nVC70 NUM 605/3090\\n2025-06-30\\nID VC70NUM\\nSN 3003";
+        public const string Exetime = "hid-kbd2;0x0AEA;0x0910;0xFFE0;Copyright (c) ObreLio\\nVC70 NUM 605/3090\\n2025-06-30\\nID VC70NUM\\nSN 3003";
 
         /// <summary>
         /// Replaces the connected devices and waits until the stand-in has seen them.
@@ -30,6 +30,7 @@ namespace Tests
             string file = Path.Combine(Folder, "devices.txt");
             File.WriteAllLines(file + ".new", lines);
             File.Copy(file + ".new", file, true);
+            File.WriteAllText(ClaimFile, "");
             Thread.Sleep(300);
         }
 
@@ -92,6 +93,37 @@ namespace Tests
         {
             SynchronizationContext.SetSynchronizationContext(null);
             return new GALLARIA_Class(filter, concentrate);
+        }
+
+        /// <summary>
+        /// Starts one of the suite's programs from out/, with its input and output redirected; with
+        /// terminal, on a pseudo-terminal (Mono's Console.ReadKey returns at once without one).
+        /// </summary>
+        public static Process Start(string exe, bool terminal = false)
+        {
+            string folder = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Sim).Assembly.Location), ".."));
+            ProcessStartInfo info = new ProcessStartInfo(terminal ? "script" : "mono", terminal ? "-qfec \"mono " + exe + "\" /dev/null" : exe)
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            };
+            Process process = Process.Start(info);
+            process.OutputDataReceived += (o, e) =>
+            {
+                if (e.Data == null) return;
+                lock (process) Output[process] = OutputOf(process) + e.Data.Replace("\r", "") + "\n";
+            };
+            process.BeginOutputReadLine();
+            return process;
+        }
+
+        public static readonly Dictionary<Process, string> Output = new Dictionary<Process, string>();
+
+        public static string OutputOf(Process process)
+        {
+            lock (process) return Output.ContainsKey(process) ? Output[process] : "";
         }
 
         public static bool WaitFor(Func<bool> condition, int milliseconds = 3000)

@@ -8,7 +8,7 @@
  *   <id>.in       each line appended is one input report, as hex bytes
  *   <id>.out      every packet written to the device, one line of hex bytes each
  *   <id>.replies  optional lines "REQUESTHEX => REPLYHEX": a written packet that starts with
- *                 the request bytes queues the reply as input
+ *                 the request bytes queues the reply as input, in reports of 64 bytes
  * where <id> is the device path with every character outside A-Za-z0-9 turned into '_'.
  * Strings cross as UTF-16. Built with gcc into a shared object named PKTUSB64.dll.
  */
@@ -468,7 +468,9 @@ int WriteData(const wchar *path, const unsigned char *data, int length)
             unsigned char request[4096], reply[4096];
             int rn = parseHex(line, request, sizeof request), an = parseHex(arrow + 2, reply, sizeof reply);
             if (rn > 0 && rn <= length && memcmp(request, data, rn) == 0 && an > 0) {
-                queueReport(d, reply, an);
+                /* the device answers in reports of the report size */
+                for (int at = 0; at < an; at += REPORT_SIZE)
+                    queueReport(d, reply + at, an - at < REPORT_SIZE ? an - at : REPORT_SIZE);
                 break;
             }
         }

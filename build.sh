@@ -7,6 +7,7 @@ mkdir -p out/tests
 for dir in out out/tests; do
     gcc -O2 -shared -fPIC -o $dir/PKTUSB64.dll stubs/PKTUSB64.c -lpthread
     gcc -O2 -shared -fPIC -o $dir/libkernel32.so stubs/kernel32.c
+    gcc -O2 -shared -fPIC -o $dir/libuser32.so stubs/user32.c -ldl
 done
 dotnet build GALLARIA.sln -nologo -v q
 # The tests run with their own settings folder and simulation folder.

@@ -1,10 +1,8 @@
 using System;
 using GALLARIA;
-using GALLARIA.Tabs;
 using GALLARIA.EventArguments;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GALLARIA.LANG;
 
 namespace LorveRen
 {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GALLARIA;
-using GALLARIA.GALLARIA_Class;
+using static GALLARIA.GALLARIA_Class;
 
 namespace LorveRen
 {

@@ -1,4 +1,4 @@
-using GALLARIA.GALLARIA_Class;
+using static GALLARIA.GALLARIA_Class;
 using System;
 namespace LorveRen
 {

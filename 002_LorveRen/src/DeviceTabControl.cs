@@ -1,3 +1,4 @@
+using GALLARIA;
 using LorveRen.Properties;
 using System;
 using System.Drawing;

@@ -7,9 +7,6 @@ using System.Drawing.Drawing2D;
 
 using GALLARIA;
 using GALLARIA.EventArguments;
-using GALLARIA.Updater;
-using GALLARIA.Tabs;
-using GALLARIA.LANG;
 
 namespace LorveRen
 {

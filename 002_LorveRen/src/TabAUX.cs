@@ -1,7 +1,6 @@
 using System;
 using GALLARIA;
 using GALLARIA.EventArguments;
-using GALLARIA.Tabs;
 using System.Windows.Forms;
 
 namespace LorveRen

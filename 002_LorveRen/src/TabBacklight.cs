@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GALLARIA;
-using GALLARIA.GALLARIA_Class;
+using static GALLARIA.GALLARIA_Class;
 using System.Drawing;
 
 namespace LorveRen
@@ -14,7 +14,7 @@ namespace LorveRen
     public class TabBacklight
     {
         /// <summary>
-        /// Connection to WELVIZO_Device of GUI for calling functions from GALLARIA_Class.
+        /// Connection to PKT_Device of GUI for calling functions from GALLARIA_Class.
         /// </summary>
         private Device GUI;
 
@@ -27,7 +27,7 @@ namespace LorveRen
             GUI = ParentGUI;
 
             // A level outside 0 to 5 leaves both level sliders and their labels unchanged.
-            int level = GUI.WELVIZO_Device.GetBacklightLevel();
+            int level = GUI.PKT_Device.GetBacklightLevel();
             if (level >= 0 && level <= 5)
             {
                 GUI.tb_backlight_level.Text = SetLevel(level);
@@ -38,7 +38,7 @@ namespace LorveRen
 
             // Only timeouts 1 to 7 are applied, so a reading of 0 or below leaves the timeout
             // slider as it is.
-            int timeout = GUI.WELVIZO_Device.GetBacklightTimeout();
+            int timeout = GUI.PKT_Device.GetBacklightTimeout();
             if (timeout > 0 && timeout <= 7)
             {
                 SetTimeout(timeout);
@@ -138,18 +138,18 @@ namespace LorveRen
                 if (sender.Equals(GUI.sl_backlight_level))
                 {
                     GUI.tb_backlight_level.Text = SetLevel(((TrackBar)sender).Value);
-                    GUI.WELVIZO_Device.SetBacklightLevel(((TrackBar)sender).Value);
+                    GUI.PKT_Device.SetBacklightLevel(((TrackBar)sender).Value);
                 }
                 else if (sender.Equals(GUI.sl_backlight_level_temp))
                 {
 
                     GUI.tb_backlight_level_temp.Text = SetLevel(((TrackBar)sender).Value);
-                    GUI.WELVIZO_Device.SetBacklightLevelTemporary(((TrackBar)sender).Value);
+                    GUI.PKT_Device.SetBacklightLevelTemporary(((TrackBar)sender).Value);
                 }
                 else if (sender.Equals(GUI.sl_backlight_timeout))
                 {
                     SetTimeout(((TrackBar)sender).Value);
-                    GUI.WELVIZO_Device.SetBacklightTimeout(((TrackBar)sender).Value);
+                    GUI.PKT_Device.SetBacklightTimeout(((TrackBar)sender).Value);
                 }
             }
             finally

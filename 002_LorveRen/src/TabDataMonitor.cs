@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GALLARIA;
-using GALLARIA.GALLARIA_Class;
+using static GALLARIA.GALLARIA_Class;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;

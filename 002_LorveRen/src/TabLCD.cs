@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GALLARIA;
 using GALLARIA.EventArguments;
-using GALLARIA.Tabs;
 
 
 namespace LorveRen

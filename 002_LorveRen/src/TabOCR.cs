@@ -1,9 +1,7 @@
 using System;
 using GALLARIA;
 using GALLARIA.EventArguments;
-using GALLARIA.Tabs;
 using System.Windows.Forms;
-using GALLARIA.LANG;
 
 namespace LorveRen
 {

@@ -14,6 +14,8 @@ dotnet build GALLARIA.sln -nologo -v q
 rm -rf out/tests/home out/tests/sim
 mkdir -p out/tests/home out/tests/sim
 cd out/tests
+# The device tool's forms need a display: Xvfb stands in when there is none.
+[ -n "$DISPLAY" ] || xvfb="xvfb-run -a"
 XDG_CONFIG_HOME="$PWD/home" HOME="$PWD/home" PKTUSB_SIM="$PWD/sim" \
-    mono "$(find ~/.nuget/packages/xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net48*' | head -1)" \
+    $xvfb mono "$(find ~/.nuget/packages/xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net48*' | head -1)" \
     Tests.dll -noshadow -noappdomain -parallel none "$@"

@@ -22,7 +22,7 @@ namespace Tests
             Process demo = Sim.Start("GALLARIAConcentraterDemo.exe");
             try
             {
-                Assert.True(Sim.WaitFor(() => Sim.OutputOf(demo).Contains("OnCommonKeyLockChanged"), 10000));
+                Assert.True(Sim.WaitFor(() => Sim.OutputOf(demo).Contains("OnCommonKeyLockChanged"), 10000), Sim.OutputOf(demo));
                 Sim.Feed("hid-kbd1", Packet.Build("PK", 5, true));
                 Sim.Feed("hid-ocr1", Packet.Build("KL", 3));
                 Sim.Feed("hid-ocr1", Packet.Build("AUX", "from the reader"));
@@ -60,7 +60,7 @@ namespace Tests
             Process demo = Sim.Start("GALLARIALCDDemo.exe", true);
             try
             {
-                Assert.True(Sim.WaitFor(() => prompts() == 1, 10000));
+                Assert.True(Sim.WaitFor(() => prompts() == 1, 10000), Sim.OutputOf(demo));
                 Assert.True(Sim.WaitFor(() => Sim.OutputOf(demo).Contains("Device opened:\nhid-kbd1")));
                 Assert.Equal(new[] { "LEDRST", "LCDCON|40", "LCDBRI|8", "LCDCLR", prompt }, packets());
 

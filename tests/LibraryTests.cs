@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -16,7 +17,7 @@ namespace Tests
     {
         public LibraryTests()
         {
-            Sim.Devices(Sim.Keyboard, Sim.Ocr, Sim.Exetime);
+            Sim.Devices(true, Sim.Keyboard, Sim.Ocr, Sim.Exetime);
         }
 
         [Fact]
@@ -55,21 +56,16 @@ namespace Tests
         public void ReportsPlugAndUnplug()
         {
             GALLARIA_Class api = Sim.Api();
-            OnDeviceStatusChanged last = null;
-            api.OnDeviceStatusChanged += (o, e) => last = e;
+            List<OnDeviceStatusChanged> changes = new List<OnDeviceStatusChanged>();
+            api.OnDeviceStatusChanged += (o, e) => { lock (changes) changes.Add(e); };
+            Func<bool, bool> reported = connected => { lock (changes) return changes.Any(e => e.ConnectedStatusChanged && e.ChangedDevice.DevicePath == "hid-kbd2" && e.ChangedDevice.IsConnected == connected); };
 
             Sim.Devices(Sim.Keyboard, Sim.Ocr);
-            Assert.True(Sim.WaitFor(() => last != null));
-            Assert.True(last.ConnectedStatusChanged);
-            Assert.Equal("hid-kbd2", last.ChangedDevice.DevicePath);
-            Assert.False(last.ChangedDevice.IsConnected);
+            Assert.True(Sim.WaitFor(() => reported(false)));
             Assert.Equal(2, api.NumberOfConnectedDevices);
 
-            last = null;
             Sim.Devices(Sim.Keyboard, Sim.Ocr, Sim.Exetime);
-            Assert.True(Sim.WaitFor(() => last != null));
-            Assert.Equal("hid-kbd2", last.ChangedDevice.DevicePath);
-            Assert.True(last.ChangedDevice.IsConnected);
+            Assert.True(Sim.WaitFor(() => reported(true)));
             Assert.Equal(3, api.NumberOfConnectedDevices);
         }
 

@@ -23,14 +23,26 @@ namespace Tests
         public const string Exetime = "hid-kbd2;0x0AEA;0x0910;0xFFE0;Copyright (c) ObreLio\\nVC70 NUM 605/3090\\n2025-06-30\\nID VC70NUM\\nSN 3003";
 
         /// <summary>
-        /// Replaces the connected devices and waits until the stand-in has seen them.
+        /// Replaces the connected devices and waits until the stand-in has seen them; with fresh,
+        /// they are unplugged first, so none is left open by an earlier test.
         /// </summary>
         public static void Devices(params string[] lines)
         {
+            Devices(false, lines);
+        }
+
+        public static void Devices(bool fresh, params string[] lines)
+        {
             string file = Path.Combine(Folder, "devices.txt");
+            if (fresh)
+            {
+                File.WriteAllText(file, "");
+                Thread.Sleep(200);
+            }
             File.WriteAllLines(file + ".new", lines);
             File.Copy(file + ".new", file, true);
-            File.WriteAllText(ClaimFile, "");
+            // the library's own threads may hold the claim file for a moment
+            WaitFor(() => { try { File.WriteAllText(ClaimFile, ""); return true; } catch (IOException) { return false; } });
             Thread.Sleep(300);
         }
 
@@ -107,7 +119,8 @@ namespace Tests
                 WorkingDirectory = folder,
                 UseShellExecute = false,
                 RedirectStandardInput = true,
-                RedirectStandardOutput = true
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             };
             Process process = Process.Start(info);
             process.OutputDataReceived += (o, e) =>
@@ -115,7 +128,13 @@ namespace Tests
                 if (e.Data == null) return;
                 lock (process) Output[process] = OutputOf(process) + e.Data.Replace("\r", "") + "\n";
             };
+            process.ErrorDataReceived += (o, e) =>
+            {
+                if (e.Data == null) return;
+                lock (process) Output[process] = OutputOf(process) + e.Data + "\n";
+            };
             process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
             return process;
         }
 

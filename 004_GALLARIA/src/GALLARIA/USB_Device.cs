@@ -50,8 +50,13 @@ namespace GALLARIA
             Info = info;
             HID = new USB_HID(this);
             HID.OpenDevice(Info.DevicePath);
-            if (!USB_HID.IsDeviceClaimed(Info.DevicePath))
-                USB_HID.ClaimDevice(Info.DevicePath, true);
+            try
+            {
+                if (!USB_HID.IsDeviceClaimed(Info.DevicePath))
+                    USB_HID.ClaimDevice(Info.DevicePath, true);
+            }
+            // Another thread may hold the claim file for a moment; the device then stays unclaimed.
+            catch (IOException e) { USB_HID.WriteLog(2, e.ToString()); }
             // The delegate is kept in a field so the native side's callback target is not
             // collected while it is registered.
             dataEventCallback = new USB_HID.DataEventCallback(HandleDataEvent);
@@ -62,7 +67,11 @@ namespace GALLARIA
         {
             USB_HID.SetDataEventCallback(Info.DevicePath, null);
             HID.CloseDevice(Info.DevicePath);
-            USB_HID.ClaimDevice(Info.DevicePath, false);
+            try
+            {
+                USB_HID.ClaimDevice(Info.DevicePath, false);
+            }
+            catch (IOException e) { USB_HID.WriteLog(2, e.ToString()); }
         }
 
         #region identity

@@ -18,4 +18,4 @@ cd out/tests
 [ -n "$DISPLAY" ] || xvfb="xvfb-run -a"
 XDG_CONFIG_HOME="$PWD/home" HOME="$PWD/home" PKTUSB_SIM="$PWD/sim" \
     $xvfb mono "$(find ~/.nuget/packages/xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net48*' | head -1)" \
-    Tests.dll -noshadow -noappdomain -parallel none "$@"
+    Tests.dll -noshadow -noappdomain -parallel none -verbose "$@"

@@ -129,7 +129,7 @@ namespace Tests
             Assert.Equal(ErrorStatus.Failed, device.GetKeyLockPosition());
             Assert.InRange(watch.ElapsedMilliseconds, 950, 2000);
             Assert.Null(device.ReadMSR());
-            Assert.Null(device.ReadTCOSerialNumber());
+            Assert.Equal("", device.ReadTCOSerialNumber());
         }
 
         [Fact]

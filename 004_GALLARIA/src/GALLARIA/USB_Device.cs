@@ -138,10 +138,13 @@ namespace GALLARIA
             return (values != null && values.Length > 0 && int.TryParse(values[0], out number)) ? number : ErrorStatus.Failed;
         }
 
+        /// <summary>
+        /// The answer's values as lines; "" when none came, as the TCO tab shows the text it gets.
+        /// </summary>
         private string RequestText(string name)
         {
             string[] values = Request(name);
-            return (values == null) ? null : string.Join("\n", values);
+            return (values == null) ? "" : string.Join("\n", values);
         }
 
         /// <summary>

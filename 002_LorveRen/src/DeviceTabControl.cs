@@ -54,6 +54,16 @@ namespace LorveRen
         }
 
         /// <summary>
+        /// Mono's TabControl reads its selected page on Enter, which fails once the last page has
+        /// been removed while the control had the focus.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (TabCount > 0)
+                base.OnEnter(e);
+        }
+
+        /// <summary>
         /// Always reports and stores Transparent, whatever is assigned, so the parent shows through
         /// around the headers.
         /// </summary>

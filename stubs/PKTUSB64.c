@@ -226,7 +226,8 @@ static void scanDevices(void)
         }
 }
 
-/* Queues every complete line appended to a connected device's .in file. */
+/* Queues every complete line appended to a connected device's .in file; a device that is not
+   open drops its input. */
 static void scanInput(device *d)
 {
     char name[600], line[8192];
@@ -243,7 +244,7 @@ static void scanInput(device *d)
         d->inOffset += (long)len;
         unsigned char data[4096];
         int n = parseHex(line, data, sizeof data);
-        if (n > 0) queueReport(d, data, n);
+        if (n > 0 && d->opened) queueReport(d, data, n);
     }
     fclose(f);
 }

@@ -61,11 +61,11 @@ namespace Tests
             try
             {
                 Assert.True(Sim.WaitFor(() => prompts() == 1, 10000), Sim.OutputOf(demo));
-                Assert.True(Sim.WaitFor(() => Sim.OutputOf(demo).Contains("Device opened:\nhid-kbd1")));
+                Assert.True(Sim.WaitFor(() => Sim.OutputOf(demo).Contains("Device opened:\nhid-kbd1")), Sim.OutputOf(demo));
                 Assert.Equal(new[] { "LEDRST", "LCDCON|40", "LCDBRI|8", "LCDCLR", prompt }, packets());
 
                 Sim.Feed("hid-kbd1", Packet.Build("PK", 1, true));
-                Assert.True(Sim.WaitFor(() => packets().Contains("SNDDUR|2|400"), 10000));
+                Assert.True(Sim.WaitFor(() => packets().Contains("SNDDUR|2|400"), 10000), Sim.OutputOf(demo));
                 string[] written = packets();
                 Assert.Equal(new[] { "LEDACC|1|3", "LCDCLR", "LCDL1|Please wait..." }, written.Skip(5).Take(3));
                 Assert.Equal(Enumerable.Range(20, 20).Select(i => "LCDAT|" + i + "|\u00FF"), written.Skip(8).Take(20));

@@ -75,13 +75,12 @@ namespace Tests
             GALLARIA_Class api = Sim.Api();
             USB_Device device = api.OpenDevice("vc70");
             OnDeviceStatusChanged unplugged = null;
-            api.OnDeviceStatusChanged += (o, e) => { if (e.ConnectedStatusChanged) unplugged = e; };
+            api.OnDeviceStatusChanged += (o, e) => { if (e.ConnectedStatusChanged && e.ChangedDevice.DevicePath == device.DevicePath && !e.ChangedDevice.IsConnected) unplugged = e; };
             Thread.Sleep(300);
 
             Sim.Devices(Sim.Keyboard, Sim.Ocr);
             Assert.True(Sim.WaitFor(() => unplugged != null));
-            Assert.Equal(device.DevicePath, unplugged.ChangedDevice.DevicePath);
-            Assert.False(unplugged.ChangedDevice.IsConnected);
+            Assert.Equal(2, api.NumberOfConnectedDevices);
         }
 
         [Fact]
@@ -165,8 +164,12 @@ namespace Tests
         [Fact]
         public void DeviceClaimedByAnotherProcessRefusesIo()
         {
+            // the other process runs before the API starts, whose clean-up drops claims of
+            // processes it does not find
+            Process other = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
             GALLARIA_Class api = Sim.Api();
-            using (Process other = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false }))
+            Thread.Sleep(200);
+            using (other)
             {
                 string stamp = other.StartTime.ToString("yyyyMMddHHmmss.ffffff") + "+060  " + other.Id;
                 File.WriteAllText(Sim.ClaimFile, "[ClaimedDevices]\nhid-kbd2=" + stamp + "\n");

@@ -268,6 +268,7 @@ namespace Tests
                 Device view = new Device(window, d);
                 string[] names = view.tabControl.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray();
                 view.Dispose();
+                if (d != null) d.Close();
                 return names;
             });
             Assert.Equal(new[] { "tabLED", "tabSound", "tabModules", "tabMSR", "tabBarcode", "tabAUX", "tabTCO", "tabKeytable", "tabLCD" }, tabs(api.OpenDevice("mci")));
@@ -288,6 +289,7 @@ namespace Tests
                 Device view = new Device(window, api.OpenDevice(info));
                 string[] both = { new DeviceCheckBox(null, info).Text, view.Text };
                 view.Dispose();
+                view.PKT_Device.Close();
                 return both;
             });
             Assert.Equal(new[] { "SN 1001", "SN 1001" }, names("hid-kbd1"));

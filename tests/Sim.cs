@@ -18,6 +18,13 @@ namespace Tests
     {
         public static readonly string Folder = Environment.GetEnvironmentVariable("PKTUSB_SIM");
 
+        static Sim()
+        {
+            // Every GALLARIA_Class keeps a pool thread for its clean-up loop, and the tests make
+            // many of them.
+            ThreadPool.SetMinThreads(256, 256);
+        }
+
         public const string Keyboard = "hid-kbd1;0x0AEA;0x0B07;0xFFFA;Copyright (c) ObreLio\\nMCI 128 605/3120\\n2026-01-15\\nBL LCD 1.2\\nID MCI128\\nSN 1001\\nHW 42";
         public const string Ocr = "hid-ocr1;0x0AEA;0x0B50;0xFFF9;\\x0E\\x10Copyright (c) ObreLio\\x11OCR 605/3050\\x122025-11-02\\x132002\\x14-\\x15PKT4000\\x16PKT4000-OCR\\x0F";
         public const string Exetime = "hid-kbd2;0x0AEA;0x0910;0xFFE0;Copyright (c) ObreLio\\nVC70 NUM 605/3090\\n2025-06-30\\nID VC70NUM\\nSN 3003";
@@ -123,18 +130,13 @@ namespace Tests
                 RedirectStandardError = true
             };
             Process process = Process.Start(info);
-            process.OutputDataReceived += (o, e) =>
-            {
-                if (e.Data == null) return;
-                lock (process) Output[process] = OutputOf(process) + e.Data.Replace("\r", "") + "\n";
-            };
-            process.ErrorDataReceived += (o, e) =>
-            {
-                if (e.Data == null) return;
-                lock (process) Output[process] = OutputOf(process) + e.Data + "\n";
-            };
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
+            foreach (StreamReader stream in new[] { process.StandardOutput, process.StandardError })
+                new Thread(() =>
+                {
+                    string line;
+                    while ((line = stream.ReadLine()) != null)
+                        lock (Output) Output[process] = OutputOf(process) + line.Replace("\r", "") + "\n";
+                }) { IsBackground = true }.Start();
             return process;
         }
 
@@ -142,7 +144,7 @@ namespace Tests
 
         public static string OutputOf(Process process)
         {
-            lock (process) return Output.ContainsKey(process) ? Output[process] : "";
+            lock (Output) return Output.ContainsKey(process) ? Output[process] : "";
         }
 
         public static bool WaitFor(Func<bool> condition, int milliseconds = 3000)

@@ -50,8 +50,13 @@ namespace LorveRen
             // thread.
             mGALLARIA.OnDeviceStatusChanged += (object o, OnDeviceStatusChanged e) =>
             {
-                if (IsHandleCreated)
-                    BeginInvoke((MethodInvoker)TabDevice.UpdateDeviceList);
+                try
+                {
+                    if (IsHandleCreated)
+                        BeginInvoke((MethodInvoker)TabDevice.UpdateDeviceList);
+                }
+                // the window may be closing
+                catch (InvalidOperationException) { }
             };
             Paint += (object o, PaintEventArgs e) => PaintGardient(o, e, clObvizaOrig, clObvizaEnd, 90, Width, Height);
         }

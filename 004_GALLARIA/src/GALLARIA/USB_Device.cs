@@ -63,9 +63,15 @@ namespace GALLARIA
             USB_HID.SetDataEventCallback(Info.DevicePath, dataEventCallback);
         }
 
+        /// <summary>
+        /// Takes the place of a closed device's callback: the native side keeps a callback a path,
+        /// and USB_HID cannot register null.
+        /// </summary>
+        private static readonly USB_HID.DataEventCallback Closed = delegate (string device) { };
+
         public void Close()
         {
-            USB_HID.SetDataEventCallback(Info.DevicePath, null);
+            USB_HID.SetDataEventCallback(Info.DevicePath, Closed);
             HID.CloseDevice(Info.DevicePath);
             try
             {

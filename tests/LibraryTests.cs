@@ -35,6 +35,8 @@ namespace Tests
             Assert.Null(api.OpenDevice("no such device"));
             Assert.Null(api.OpenDevice((ushort)0xFFF9, "mci"));
 
+            // the opened status of the devices above comes back first
+            Thread.Sleep(300);
             api.SetUsagePageFilter((ushort)0xFFF9);
             Assert.Equal(new ushort[] { 0xFFF9 }, api.GetUsagePageFilter());
             Assert.Equal("hid-ocr1", api.ConnectedDevices.Single().DevicePath);

@@ -14,8 +14,9 @@ dotnet build GALLARIA.sln -nologo -v q
 rm -rf out/tests/home out/tests/sim
 mkdir -p out/tests/home out/tests/sim
 cd out/tests
+packages=$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')
 # The device tool's forms need a display: Xvfb stands in when there is none.
 [ -n "$DISPLAY" ] || xvfb="xvfb-run -a"
 XDG_CONFIG_HOME="$PWD/home" HOME="$PWD/home" PKTUSB_SIM="$PWD/sim" \
-    $xvfb mono "$(find ~/.nuget/packages/xunit.runner.console/2.9.3 -name xunit.console.exe -path '*net48*' | head -1)" \
+    $xvfb mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     Tests.dll -noshadow -noappdomain -parallel none -verbose "$@"

@@ -4,11 +4,11 @@
 set -e
 cd "$(dirname "$0")"
 mkdir -p out/tests
-for dir in out out/tests; do
-    gcc -O2 -shared -fPIC -o $dir/PKTUSB64.dll stubs/PKTUSB64.c -lpthread
-    gcc -O2 -shared -fPIC -o $dir/libkernel32.so stubs/kernel32.c
-    gcc -O2 -shared -fPIC -o $dir/libuser32.so stubs/user32.c -ldl
-done
+gcc -O2 -shared -fPIC -o out/PKTUSB64.dll stubs/PKTUSB64.c -lpthread
+gcc -O2 -shared -fPIC -o out/libkernel32.so stubs/kernel32.c
+gcc -O2 -shared -fPIC -o out/libuser32.so stubs/user32.c -ldl
+# The tests load them from beside their own copy of GALLARIA.dll.
+cp out/PKTUSB64.dll out/libkernel32.so out/libuser32.so out/tests/
 dotnet build GALLARIA.sln -nologo -v q
 # The tests run with their own settings folder and simulation folder.
 rm -rf out/tests/home out/tests/sim

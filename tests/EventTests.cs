@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using GALLARIA;
 using GALLARIA.EventArguments;
@@ -36,7 +37,7 @@ namespace Tests
             T received = null;
             subscribe((o, e) => received = e);
             string[] text = Array.ConvertAll(fields, f => Convert.ToString(f));
-            Sim.Feed("hid-kbd1", Packet.Build(text[0], Array.ConvertAll(text, t => (object)t).AsSpanFrom(1)));
+            Sim.Feed("hid-kbd1", Packet.Build(text[0], text.Skip(1).ToArray<object>()));
             Sim.WaitFor(() => received != null, 1000);
             return received;
         }
@@ -141,16 +142,6 @@ namespace Tests
             Sim.Feed("hid-kbd1", Packet.Build("PK", 2, true));
             Assert.True(Sim.WaitFor(() => key != null));
             Assert.Equal(2, key.Key);
-        }
-    }
-
-    static class ArrayExtensions
-    {
-        public static object[] AsSpanFrom(this object[] array, int start)
-        {
-            object[] rest = new object[array.Length - start];
-            Array.Copy(array, start, rest, 0, rest.Length);
-            return rest;
         }
     }
 }

@@ -343,9 +343,7 @@ namespace GALLARIA
         #region keytable
         private void Progress(int step, string info)
         {
-            EventHandler<OnProgressChanged> handler = OnProgressChanged;
-            if (handler != null)
-                handler(this, new OnProgressChanged(step, info));
+            Trigger(OnProgressChanged, new OnProgressChanged(step, info));
         }
 
         /// <summary>

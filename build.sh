@@ -4,7 +4,9 @@
 set -e
 cd "$(dirname "$0")"
 mkdir -p out/tests
-gcc -O2 -shared -fPIC -o out/PKTUSB64.dll stubs/PKTUSB64.c -lpthread
+# Mono unloads native libraries as it shuts down; the stand-in's poller must not be left in
+# unloaded code.
+gcc -O2 -shared -fPIC -Wl,-z,nodelete -o out/PKTUSB64.dll stubs/PKTUSB64.c -lpthread -ldl
 gcc -O2 -shared -fPIC -o out/libkernel32.so stubs/kernel32.c
 gcc -O2 -shared -fPIC -o out/libuser32.so stubs/user32.c -ldl
 # The tests load them from beside their own copy of GALLARIA.dll.

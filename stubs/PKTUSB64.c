@@ -240,12 +240,22 @@ static callback_t lookup(registration *table, const char *path)
     return any;
 }
 
+/* Mono cannot take a new thread in while it shuts down: no callback is made once it does. The
+   poller itself stays in the library, which is built not to be unloaded (build.sh). */
+static int runtimeStopping(void)
+{
+    static int (*query)(void);
+    static int looked;
+    if (!looked) { query = (int (*)(void))dlsym(RTLD_DEFAULT, "mono_runtime_is_shutting_down"); looked = 1; }
+    return query && query();
+}
+
 static void call(registration *table, const char *path)
 {
     pthread_mutex_lock(&lock);
     callback_t cb = lookup(table, path);
     pthread_mutex_unlock(&lock);
-    if (cb) {
+    if (cb && !runtimeStopping()) {
         wchar *w = utf16(path);
         cb(w);
         free(w);

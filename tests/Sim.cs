@@ -46,8 +46,10 @@ namespace Tests
                 File.WriteAllText(file, "");
                 Thread.Sleep(200);
             }
+            // replaced in one step, so that the stand-in never reads a half-written list
             File.WriteAllLines(file + ".new", lines);
-            File.Copy(file + ".new", file, true);
+            if (File.Exists(file)) File.Replace(file + ".new", file, null);
+            else File.Move(file + ".new", file);
             // the library's own threads may hold the claim file for a moment
             WaitFor(() => { try { File.WriteAllText(ClaimFile, ""); return true; } catch (IOException) { return false; } });
             Thread.Sleep(300);

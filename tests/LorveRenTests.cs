@@ -57,7 +57,7 @@ namespace Tests
         private Device OpenInTab(string label)
         {
             window = window ?? Ui.Start();
-            Assert.True(Ui.WaitFor(() => window.pn_device_connected.Controls.Count == 3));
+            Assert.True(Ui.WaitFor(() => window.pn_device_connected.Controls.Count == 3, 10000), string.Join(", ", Boxes()));
             Ui.Do(() => Box(label).Checked = true);
             Ui.Do(() => window.bt_device_open.PerformClick());
             return Ui.Do(() => ((DeviceTabPage)window.tabControl.SelectedTab).DeviceView);

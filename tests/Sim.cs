@@ -21,8 +21,10 @@ namespace Tests
         static Sim()
         {
             // Every GALLARIA_Class keeps a pool thread for its clean-up loop, and the tests make
-            // many of them.
-            ThreadPool.SetMinThreads(256, 256);
+            // many of them. Mono refuses a minimum above its 200 completion port threads.
+            int workers, ports;
+            ThreadPool.GetMinThreads(out workers, out ports);
+            ThreadPool.SetMinThreads(256, ports);
         }
 
         public const string Keyboard = "hid-kbd1;0x0AEA;0x0B07;0xFFFA;Copyright (c) ObreLio\\nMCI 128 605/3120\\n2026-01-15\\nBL LCD 1.2\\nID MCI128\\nSN 1001\\nHW 42";

@@ -166,25 +166,32 @@ namespace Tests
         [Fact]
         public void DeviceClaimedByAnotherProcessRefusesIo()
         {
-            // the other process runs before the API starts, whose clean-up drops claims of
-            // processes it does not find
-            Process other = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false });
-            GALLARIA_Class api = Sim.Api();
-            Thread.Sleep(200);
-            using (other)
+            // the concentrator demo claims every device it opens
+            Process demo = Sim.Start("GALLARIAConcentraterDemo.exe");
+            try
             {
-                string stamp = other.StartTime.ToString("yyyyMMddHHmmss.ffffff") + "+060  " + other.Id;
-                File.WriteAllText(Sim.ClaimFile, "[ClaimedDevices]\nhid-kbd2=" + stamp + "\n");
+                Assert.True(Sim.WaitFor(() => new[] { "hid-kbd1=", "hid-ocr1=", "hid-kbd2=" }.All(File.ReadAllText(Sim.ClaimFile).Contains), 10000), Sim.OutputOf(demo));
+                string claims = File.ReadAllText(Sim.ClaimFile);
+                // an API's clean-up runs as it starts, and keeps the claims of a running process
+                GALLARIA_Class api = Sim.Api();
+                Thread.Sleep(500);
+                Assert.Equal(claims, File.ReadAllText(Sim.ClaimFile));
                 USB_Device device = api.OpenDevice("vc70");
                 Assert.Equal(ErrorStatus.DeviceClaimed, device.SetLCDTextLine1("claimed"));
                 Assert.Equal(ErrorStatus.Failed, device.GetBacklightLevel());
                 device.Close();
-                other.Kill();
+            }
+            finally
+            {
+                demo.Kill();
+                demo.WaitForExit();
             }
 
-            File.WriteAllText(Sim.ClaimFile, "");
-            USB_Device own = api.OpenDevice("vc70");
-            Assert.Contains("ClaimedDevices", File.ReadAllText(Sim.ClaimFile));
+            // the next API to start drops the claims of the demo, which has ended
+            GALLARIA_Class next = Sim.Api();
+            Assert.True(Sim.WaitFor(() => !File.ReadAllText(Sim.ClaimFile).Contains("hid-kbd2")));
+            USB_Device own = next.OpenDevice("vc70");
+            Assert.Contains("hid-kbd2=", File.ReadAllText(Sim.ClaimFile));
             Assert.Equal(ErrorStatus.Succeeded, own.SetLCDTextLine1("mine"));
             own.Close();
             Assert.DoesNotContain("hid-kbd2", File.ReadAllText(Sim.ClaimFile));

@@ -97,6 +97,12 @@ namespace Tests
             string log = Path.Combine(Sim.Folder, "lorveren.log");
             File.Delete(log);
             window = Ui.Start();
+            // a refused start leaves the log settings editable
+            Ui.Do(() => window.tv_device_logfile.Text = "");
+            Ui.Click(window.bt_logging);
+            Assert.Equal("Activate logging failed", Ui.Do(() => window.tv_status_message.Text));
+            Assert.Equal(new[] { false, true, true, true, true }, Ui.Do(() => new[] { window.bt_logging.Checked, window.tv_device_logfile.Enabled,
+                window.bt_device_logfile.Enabled, window.cb_loglevel.Enabled, window.cb_log_append.Enabled }));
             Ui.Do(() =>
             {
                 window.tv_device_logfile.Text = log;
@@ -198,7 +204,8 @@ namespace Tests
             Ui.Do(() => view.bt_module_keylock_read.PerformClick());
             Assert.Equal("Key lock read command sent", Ui.Do(() => view.tv_status_message.Text));
             Ui.Do(() => { view.tabControl.SelectTab("tabMSR"); view.bt_module_msr_read.PerformClick(); });
-            Assert.StartsWith(";123=45?", Ui.Do(() => view.tb_modules_msr2.Text));
+            // without sentinels and checksum, as the MSR tab's boxes start
+            Assert.Equal("123=45", Ui.Do(() => view.tb_modules_msr2.Text));
             Ui.Do(() => { view.tabControl.SelectTab("tabTCO"); view.cb_modules_tco.SelectedIndex = 2; view.bt_modules_tco.PerformClick(); });
             Assert.Equal("1001\n", Ui.Do(() => view.tb_modules_tco.Text));
             Ui.Do(() => { view.tabControl.SelectTab("tabKeytable"); view.bt_keytable_refresh.PerformClick(); });
@@ -209,9 +216,9 @@ namespace Tests
             Assert.True(Ui.WaitFor(() => view.tb_modules_poskey.Text == "7"));
             Sim.Feed(kbd, Packet.Build("AUX", "scale 2.5 kg"));
             Assert.True(Ui.WaitFor(() => view.tb_aux.Text == "scale 2.5 kg"));
-            Ui.Do(() => { view.cb_module_msr_sentinels.Checked = true; view.cb_module_msr_sentinels.Checked = false; });
             Sim.Feed(kbd, Packet.Build("MSR", "%B1^A^1?" + MSR.LRC("%B1^A^1?", 1), "", ""));
-            Assert.True(Ui.WaitFor(() => view.tb_modules_msr1.Text.StartsWith("B1^A^1")));
+            Assert.True(Ui.WaitFor(() => view.tb_modules_msr1.Text != ""));
+            Assert.Equal("B1^A^1", Ui.Do(() => view.tb_modules_msr1.Text));
             Sim.Feed(kbd, Packet.Build("BC", "PDF417", "M1DESMARAIS/LUC       EABC123 YULFRAAC 0834 326J001A0025 100"));
             Assert.True(Ui.WaitFor(() => Application.OpenForms.OfType<BoardingPass>().Any()));
             BoardingPass pass = Ui.Do(() => Application.OpenForms.OfType<BoardingPass>().First());

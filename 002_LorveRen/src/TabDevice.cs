@@ -210,12 +210,6 @@ namespace LorveRen
                 { // Logging checkbutton changed - start/stop logging
                     if (GUI.mGALLARIA != null)
                     {
-                        // Log settings can be edited only while logging is off, so the file,
-                        // append flag and level cannot change under a running log.
-                        GUI.tv_device_logfile.Enabled = !GUI.bt_logging.Checked;
-                        GUI.bt_device_logfile.Enabled = !GUI.bt_logging.Checked;
-                        GUI.cb_log_append.Enabled = !GUI.bt_logging.Checked;
-                        GUI.cb_loglevel.Enabled = !GUI.bt_logging.Checked;
                         if (GUI.bt_logging.Checked)
                         {
                             int LoggingLevel = 0;
@@ -256,6 +250,13 @@ namespace LorveRen
                             GUI.mGALLARIA.StopLog();
                             ShowMessage("Logging deactivated", false);
                         }
+                        // Log settings can be edited only while logging is off, so the file,
+                        // append flag and level cannot change under a running log; a refused
+                        // start leaves them editable.
+                        GUI.tv_device_logfile.Enabled = !GUI.bt_logging.Checked;
+                        GUI.bt_device_logfile.Enabled = !GUI.bt_logging.Checked;
+                        GUI.cb_log_append.Enabled = !GUI.bt_logging.Checked;
+                        GUI.cb_loglevel.Enabled = !GUI.bt_logging.Checked;
                     }
                     else
                     {

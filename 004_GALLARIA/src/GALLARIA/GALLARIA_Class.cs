@@ -201,8 +201,10 @@ namespace GALLARIA
                 var myProcess = Process.GetCurrentProcess();
                 // The start time joined with the process id gives a stamp unique to this process,
                 // in the same format the clean-up loop builds for each running process; the two
-                // must stay identical or live entries are deleted.
-                AppID = myProcess.StartTime.ToString("yyyyMMddHHmmss.ffffff") + "+060  " + myProcess.Id.ToString();
+                // must stay identical or live entries are deleted. The start time is kept to the
+                // minute: under Mono each process reads another's start time a few milliseconds
+                // apart.
+                AppID = myProcess.StartTime.ToString("yyyyMMddHHmm") + "+060  " + myProcess.Id.ToString();
                 DeviceINI = new INI(deviceIniFile);
                 settings = new SETTINGS();
                 // The settings read below come from the shared INI file, so each value is that
@@ -266,7 +268,7 @@ namespace GALLARIA
                     {
                         // Reading StartTime can throw for processes that may not be queried; such
                         // processes are skipped and their keys are then treated as stale.
-                        idList.Add(p.StartTime.ToString("yyyyMMddHHmmss.ffffff") + "+060  " + p.Id.ToString());
+                        idList.Add(p.StartTime.ToString("yyyyMMddHHmm") + "+060  " + p.Id.ToString());
                     }
                     catch
                     {

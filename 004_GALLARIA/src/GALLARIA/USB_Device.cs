@@ -31,8 +31,10 @@ namespace GALLARIA
         private string[] answer;
         private AutoResetEvent answered = new AutoResetEvent(false);
 
-        public bool MSRSentinels = (GALLARIA_Class.settings == null) || GALLARIA_Class.settings.MSRSentinels;
-        public bool MSRChecksum = (GALLARIA_Class.settings == null) || GALLARIA_Class.settings.MSRChecksum;
+        // Off until the caller sets them; GALLARIA_Class sets them from the settings for the
+        // devices it opens in concentrator mode.
+        public bool MSRSentinels;
+        public bool MSRChecksum;
 
         public event EventHandler<OnReceivedPOSkey> OnReceivedPOSkey;
         public event EventHandler<OnKeyLockChanged> OnKeyLockChanged;

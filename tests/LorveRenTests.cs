@@ -92,6 +92,33 @@ namespace Tests
         }
 
         [Fact]
+        public void DeviceTabsAreSelectedAndClosedByTheirHeadersAndShowTheirWholeView()
+        {
+            window = Ui.Start();
+            Assert.True(Ui.WaitFor(() => window.pn_device_connected.Controls.Count == 3, 10000), string.Join(", ", Boxes()));
+            Ui.Do(() => window.cb_device_all.Checked = true);
+            Ui.Do(() => window.bt_device_open.PerformClick());
+            DeviceTabControl tabs = window.tabControl;
+            Device[] views = Ui.Do(() => tabs.TabPages.Cast<DeviceTabPage>().Select(p => p.DeviceView).ToArray());
+
+            // every view, the first included, shows its info box and its status strip
+            foreach (Device view in views)
+                Assert.True(Ui.Do(() => view.ClientRectangle.Contains(view.tv_device_versionstring.Bounds) && view.ClientRectangle.Contains(view.statusStrip1.Bounds)
+                    && !view.tabControl.Bounds.IntersectsWith(view.statusStrip1.Bounds)), Ui.Do(() => view.Text + ": " + view.tv_device_versionstring.Bounds + " " + view.tabControl.Bounds + " " + view.ClientSize));
+            // and the LED tab its last row
+            Assert.True(Ui.Do(() => views[0].bt_led_reset.Parent.ClientRectangle.Contains(views[0].bt_led_reset.Bounds)));
+
+            // a header selects its view; its close icon closes it and shows the view that takes its place
+            System.Drawing.Rectangle first = Ui.Do(() => tabs.GetTabRect(0));
+            Ui.MouseDown(tabs, new System.Drawing.Point(first.Left + 10, first.Top + first.Height / 2));
+            Assert.Same(views[0], Ui.Do(() => ((DeviceTabPage)tabs.SelectedTab).DeviceView));
+            Ui.MouseDown(tabs, new System.Drawing.Point(first.Right - 15, first.Top + first.Height / 2));
+            Assert.True(Ui.WaitFor(() => tabs.TabCount == 2));
+            Assert.Same(views[1], Ui.Do(() => ((DeviceTabPage)tabs.SelectedTab).DeviceView));
+            Assert.True(Ui.Do(() => tabs.SelectedTab.Visible));
+        }
+
+        [Fact]
         public void LoggingIsSwitchedAndTakenUpAtTheNextStart()
         {
             string log = Path.Combine(Sim.Folder, "lorveren.log");

@@ -73,6 +73,14 @@ namespace Tests
             Do(() => typeof(OnOffButton).GetMethod("bt_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { button, EventArgs.Empty }));
         }
 
+        /// <summary>
+        /// A press of the left mouse button at the point, as the mouse gives it.
+        /// </summary>
+        public static void MouseDown(Control control, System.Drawing.Point at)
+        {
+            Do(() => typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0) }));
+        }
+
         public static void Click(Control control)
         {
             Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty }));

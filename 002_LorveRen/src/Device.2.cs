@@ -1287,7 +1287,7 @@ namespace LorveRen
             this.bt_led_reset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.bt_led_reset.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.bt_led_reset.Location = new System.Drawing.Point(807, 168);
-            this.bt_led_reset.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
+            this.bt_led_reset.Margin = new System.Windows.Forms.Padding(6, 4, 6, 4);
             this.bt_led_reset.Name = "bt_led_reset";
             this.bt_led_reset.Size = new System.Drawing.Size(257, 42);
             this.bt_led_reset.TabIndex = 51;
@@ -1763,10 +1763,10 @@ namespace LorveRen
             this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(6, 6, 6, 6);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 4;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 54F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 54F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 54F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 54F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel1.Size = new System.Drawing.Size(1070, 216);
             this.tableLayoutPanel1.TabIndex = 46;
             // 

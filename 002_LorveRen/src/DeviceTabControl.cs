@@ -30,10 +30,12 @@ namespace LorveRen
 
         /// <summary>
         /// Hit-tests the close icon that DrawTab places 5 px from the tab's right edge, vertically
-        /// centred. Only the first tab hit is closed.
+        /// centred. Only the first tab hit is closed. Mono's TabControl selects the clicked page in
+        /// the base call.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            base.OnMouseDown(e);
             for (int i = 0; i < TabPages.Count; i++)
             {
                 Rectangle r = GetTabRect(i);
@@ -51,6 +53,17 @@ namespace LorveRen
                     break;
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's TabControl keeps the index of a removed selected page that was not the last one,
+        /// and leaves the page that takes its place hidden.
+        /// </summary>
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            if (e.Control.Visible && SelectedIndex < TabCount)
+                SelectedTab.Show();
         }
 
         /// <summary>
@@ -144,6 +157,7 @@ namespace LorveRen
             DeviceView.TopLevel = false;
             DeviceView.Dock = DockStyle.Fill;
             DeviceView.FormBorderStyle = FormBorderStyle.None;
+            Size = DeviceView.Size;
             Controls.Add(DeviceView);
             DeviceView.Show();
         }

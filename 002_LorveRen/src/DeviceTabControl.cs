@@ -157,6 +157,8 @@ namespace LorveRen
             DeviceView.TopLevel = false;
             DeviceView.Dock = DockStyle.Fill;
             DeviceView.FormBorderStyle = FormBorderStyle.None;
+            // The page starts at the view's size: Mono fixes the view's anchors when the page is
+            // first shown, and the first page is shown before the tab control sizes it.
             Size = DeviceView.Size;
             Controls.Add(DeviceView);
             DeviceView.Show();

@@ -170,12 +170,12 @@ namespace Tests
             Process demo = Sim.Start("GALLARIAConcentraterDemo.exe");
             try
             {
-                Assert.True(Sim.WaitFor(() => new[] { "hid-kbd1=", "hid-ocr1=", "hid-kbd2=" }.All(File.ReadAllText(Sim.ClaimFile).Contains), 10000), Sim.OutputOf(demo));
-                string claims = File.ReadAllText(Sim.ClaimFile);
+                Assert.True(Sim.WaitFor(() => new[] { "hid-kbd1=", "hid-ocr1=", "hid-kbd2=" }.All(Sim.Claims().Contains), 10000), Sim.OutputOf(demo));
+                string claims = Sim.Claims();
                 // an API's clean-up runs as it starts, and keeps the claims of a running process
                 GALLARIA_Class api = Sim.Api();
                 Thread.Sleep(500);
-                Assert.Equal(claims, File.ReadAllText(Sim.ClaimFile));
+                Assert.Equal(claims, Sim.Claims());
                 USB_Device device = api.OpenDevice("vc70");
                 Assert.Equal(ErrorStatus.DeviceClaimed, device.SetLCDTextLine1("claimed"));
                 Assert.Equal(ErrorStatus.Failed, device.GetBacklightLevel());
@@ -189,12 +189,12 @@ namespace Tests
 
             // the next API to start drops the claims of the demo, which has ended
             GALLARIA_Class next = Sim.Api();
-            Assert.True(Sim.WaitFor(() => !File.ReadAllText(Sim.ClaimFile).Contains("hid-kbd2")));
+            Assert.True(Sim.WaitFor(() => !Sim.Claims().Contains("hid-")));
             USB_Device own = next.OpenDevice("vc70");
-            Assert.Contains("hid-kbd2=", File.ReadAllText(Sim.ClaimFile));
+            Assert.Contains("hid-kbd2=", Sim.Claims());
             Assert.Equal(ErrorStatus.Succeeded, own.SetLCDTextLine1("mine"));
             own.Close();
-            Assert.DoesNotContain("hid-kbd2", File.ReadAllText(Sim.ClaimFile));
+            Assert.DoesNotContain("hid-kbd2", Sim.Claims());
         }
 
         [Fact]

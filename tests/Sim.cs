@@ -178,5 +178,14 @@ namespace Tests
         {
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ObreLio\\PKTUSB\\Devices.ini"); }
         }
+
+        /// <summary>
+        /// The claim table, read while the library's threads may be writing it.
+        /// </summary>
+        public static string Claims()
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(ClaimFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd();
+        }
     }
 }

@@ -77,10 +77,14 @@ namespace Tests
                 Thread.Sleep(900);
                 Assert.Equal(prompt, packets().Last());
 
+                // unplugged while the progress bar runs, it is closed and opened again as it comes back
+                Sim.Feed("hid-kbd1", Packet.Build("PK", 1, true));
+                Assert.True(Sim.WaitFor(() => packets().Count(p => p == "LCDL1|Please wait...") == 2));
                 Sim.Devices(Sim.Ocr, Sim.Exetime);
                 Assert.True(Sim.WaitFor(() => Sim.OutputOf(demo).Contains("Device closed")));
+                Thread.Sleep(500);
                 Sim.Devices(Sim.Keyboard, Sim.Ocr, Sim.Exetime);
-                Assert.True(Sim.WaitFor(() => prompts() == 3));
+                Assert.True(Sim.WaitFor(() => prompts() == 3), Sim.OutputOf(demo));
 
                 Sim.Feed("hid-kbd1", Packet.Build("PK", 3, true));
                 Assert.True(demo.WaitForExit(5000));

@@ -60,6 +60,11 @@ namespace GALLARIA_LCD_Demo
                 if ((myDevice != null) && (e.ChangedDevice.DevicePath.Equals(myDevice.DevicePath)) && e.ChangedDevice.IsConnected == false)
                 {
                     Console.WriteLine("\nDevice closed");
+                    // The progress and alert threads write to this device: they end before it goes.
+                    if (thStartProgress != null)
+                        thStartProgress.Abort();
+                    if (thStartAlert != null)
+                        thStartAlert.Abort();
                     myDevice.Close();
                     myDevice = null;
                 }

@@ -198,6 +198,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ClaimTableKeepsTheLinesItDoesNotOwn()
+        {
+            // a comment first and a key ahead of the first section, as an edited file may hold them,
+            // and the claim of an ended process whose value holds '='
+            File.WriteAllText(Sim.ClaimFile, "; devices claimed by the programs\nowner=front desk\n[ClaimedDevices]\nhid-ocr1=ended=1\n");
+            GALLARIA_Class api = Sim.Api();
+            Assert.True(Sim.WaitFor(() => !Sim.Claims().Contains("hid-ocr1")), Sim.Claims());
+            USB_Device device = api.OpenDevice("vc70");
+            Assert.Equal(ErrorStatus.Succeeded, device.SetLCDTextLine1("mine"));
+            Assert.StartsWith("; devices claimed by the programs\nowner=front desk\n[ClaimedDevices]\nhid-kbd2=", Sim.Claims());
+            device.Close();
+        }
+
+        [Fact]
         public void ParsesBothVersionStringFormats()
         {
             GALLARIA_Class.DeviceInfo keyboard = Sim.Api().ConnectedDevices[0];

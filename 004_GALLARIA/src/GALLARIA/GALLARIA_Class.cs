@@ -193,8 +193,7 @@ namespace GALLARIA
             
             if (concentrate)
                 OnDeviceStatusChanged += GALLARIA_Class_OnDeviceStatusChanged;
-            // Every failure in setup is swallowed, so a constructor that fails here leaves an
-            // object with an empty device list and no error reported.
+            // A failure in setup is passed on to the caller, which gets no half-initialised object.
             try
             {                
 
@@ -246,7 +245,7 @@ namespace GALLARIA
             }
             catch
             {
-
+                throw;
             }
         }
 
@@ -274,6 +273,7 @@ namespace GALLARIA
                     {
 
                     }
+                    p.Dispose();
                 }
                 foreach (INI.iSection s in DeviceINI.GetAllSections())
                 {
@@ -701,8 +701,8 @@ namespace GALLARIA
         /// <returns></returns>
         public int StopLog()
         {
-            USB_HID.StopLog();
             USB_HID.WriteLog(1, "Logging PKTUSB API stopped", "");
+            USB_HID.StopLog();
             IniFile.DeleteSection("Logging", "");
             return ErrorStatus.Succeeded;
         }

@@ -146,8 +146,7 @@ namespace GALLARIA
                     {
                         data[i] = (byte)(command[i-3]);
                     }
-                    WriteData(data);
-                    return ErrorStatus.Succeeded;
+                    return WriteData(data);
                 }
                 catch
                 {
@@ -187,8 +186,7 @@ namespace GALLARIA
                 {
                     data[i] = (byte)(command[i - 3]);
                 }
-                WriteData(data);
-                return ErrorStatus.Succeeded;
+                return WriteData(data);
             }
             catch
             {
@@ -204,7 +202,9 @@ namespace GALLARIA
         public HID_Scanner(GALLARIA_Class.DeviceInfo info)
         {
             Info = info;
-            Open();
+            // A device that fails the tag check is closed, and no scanner is handed out for it.
+            if (!Open())
+                throw new InvalidOperationException("No handscanner: " + info.DevicePath);
 
         }
 
@@ -352,6 +352,7 @@ namespace GALLARIA
                                             TriggerOnReceivedBarcodeEvent(new EventArguments.OnReceivedBarcode(scanData.Barcode));
                                     }
                                     readScanner = false;
+                                    timerScanner.Stop();
                                 }
                             }
                         }
@@ -443,6 +444,8 @@ namespace GALLARIA
             WriteData(Constants.INTERN.DISABLE_SCANNING);
             Honeywell.CloseHidDevice(mDevOUT);
             Honeywell.CloseHidDevice(mDevIN);
+            // Closed once: the finalizer does not close it again.
+            GC.SuppressFinalize(this);
         }
     }
 }

@@ -31,10 +31,10 @@ namespace GALLARIA {
             try {
                 // Pfad und Datei anlegen
                 String path = Path.GetDirectoryName(file);
-                // GetDirectoryName returns null or an empty string for a bare file name, and
-                // Directory.Exists is then false; any exception leaves mFile null, and every
-                // method then returns without doing anything.
-                if(!Directory.Exists(path))
+                // GetDirectoryName returns an empty string for a bare file name: the file is then
+                // in the working folder. Any exception leaves mFile null, and every method then
+                // returns without doing anything.
+                if(!String.IsNullOrEmpty(path) && !Directory.Exists(path))
                     Directory.CreateDirectory(path);
                 if(!File.Exists(file))
                     File.Create(file).Dispose();
@@ -174,9 +174,9 @@ namespace GALLARIA {
                 bool inSec = false;
 
                 while((line = sr.ReadLine()) != null) {
-                    // Wenn das erste Zeichen keine eckige Klammer ist, wird geprüft, ob die ganze Zeile nicht auskommentiert ist (mit ; beginnt).
-                    // Wird diese nicht entfernt, kann es sein, dass die erste [Section] nie gelesen / erkannt wird
-                    if(f_iSec == -1 && !line.StartsWith("["))
+                    // Steht vor der ersten Zeile ein Byte-Order-Mark, wird es entfernt.
+                    // Wird dieses nicht entfernt, kann es sein, dass die erste [Section] nie gelesen / erkannt wird
+                    if(f_iSec == -1 && line.StartsWith("\uFEFF", StringComparison.Ordinal))
                         line = line.Substring(1);
 
                     lines.Add(line);
@@ -201,10 +201,8 @@ namespace GALLARIA {
                             // Section suchen
                             if(iSecLine >= 0 && line.Contains("=")
                                 && !line.StartsWith("=") && !line.EndsWith("=")) {
-                                String[] s = line.Split(new Char[] { '=' });
-                                // Lines holding more than one '=' are never matched, so a value
-                                // containing '=' cannot be overwritten here and gets a second
-                                // entry instead.
+                                // Only the first '=' ends the key, so a value may hold '='.
+                                String[] s = line.Split(new Char[] { '=' }, 2);
                                 if(s.Length == 2) {
                                     if(s[0].Equals(Key)) {
                                         // If the key occurs several times in the section, the last
@@ -285,7 +283,7 @@ namespace GALLARIA {
                             // Section suchen
                             if(iSecLine >= 0 && line.Contains("=")
                                 && !line.StartsWith("=") && !line.EndsWith("=")) {
-                                String[] s = line.Split(new Char[] { '=' });
+                                String[] s = line.Split(new Char[] { '=' }, 2);
                                 if(s.Length == 2) {
                                     if(s[0].Equals(Key)) {
                                         f_iKey = f_iSec;
@@ -418,9 +416,10 @@ namespace GALLARIA {
                 // The list is replaced before parsing, so if reading fails partway it may be left
                 // empty or hold only part of the file.
                 Sections = new List<iSection>();
-                // Keys that appear before the first header go into a section with a null Name. It
-                // is kept when it has keys, and Name.Equals then throws in the Read methods.
+                // Keys that appear before the first header go into a section with an empty Name,
+                // which no header gives. It is kept when it has keys.
                 iSection add = new iSection();
+                add.Name = "";
                 add.Keys = new List<iKey>();
                 foreach(String s in lines) {
                     if(s.StartsWith("[") && s.EndsWith("]") && s.Length > 2) {
@@ -435,9 +434,9 @@ namespace GALLARIA {
                         add.Keys = new List<iKey>();
                     } else if(s.Contains("=")
                         && !s.StartsWith("=") && !s.EndsWith("=")) {
-                        String[] read = s.Split(new Char[] { '=' });
-                        // Lines with more than one '=' are dropped, and so are lines whose key or
-                        // value is empty.
+                        String[] read = s.Split(new Char[] { '=' }, 2);
+                        // The key ends at the first '='; lines whose key or value is empty are
+                        // dropped.
                         if(read.Length == 2) {
                             iKey k = new iKey();
                             k.Name = read[0];

@@ -101,7 +101,8 @@ namespace GALLARIA {
                 return ErrorStatus.InvalidValue;    
 
             // Write to INI
-            WritePrivateProfileString(Section, Key, Value, new FileInfo(mIniFile).FullName.ToString());
+            if(WritePrivateProfileString(Section, Key, Value, new FileInfo(mIniFile).FullName.ToString()) == 0)
+                return ErrorStatus.WriteFailed;
             return ErrorStatus.Succeeded;
         }
 

@@ -144,7 +144,8 @@ namespace GALLARIA {
                         try
                         {
                             COM.Write(data,0,data.Length);
-                            COM.DiscardOutBuffer();
+                            // Waits until the frame is sent; discarding here could drop it unsent.
+                            COM.BaseStream.Flush();
                             return send.Length;
                         }
                         catch

@@ -709,6 +709,7 @@ namespace GALLARIA
                                     v += d.VersionString[c];
                                     break;
                                 case 5:
+                                    d.BootloaderVersion += d.VersionString[c];
                                     v += d.VersionString[c];
                                     break;
                                 case 6:

@@ -130,6 +130,14 @@ namespace Tests
             Assert.Equal("Activate logging failed", Ui.Do(() => window.tv_status_message.Text));
             Assert.Equal(new[] { false, true, true, true, true }, Ui.Do(() => new[] { window.bt_logging.Checked, window.tv_device_logfile.Enabled,
                 window.bt_device_logfile.Enabled, window.cb_loglevel.Enabled, window.cb_log_append.Enabled }));
+            // and with the box empty, File> opens the file dialog
+            Exception clicked = null;
+            System.Threading.Thread click = new System.Threading.Thread(() => { try { Ui.Click(window.bt_device_logfile); } catch (Exception e) { clicked = e; } });
+            click.Start();
+            Func<Form> dialog = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Select Log File");
+            Assert.True(Ui.WaitFor(() => dialog() != null), "" + clicked);
+            Ui.Do(() => dialog().Close());
+            click.Join();
             Ui.Do(() =>
             {
                 window.tv_device_logfile.Text = log;

@@ -104,8 +104,8 @@ namespace LorveRen
             r.Inflate(-1, -1);
             Bitmap bitmap = LorveRen.Properties.Resources.StatusAnnotations_Critical_16xLG_color;
             Bitmap bitmap_disconnected = LorveRen.Properties.Resources.StatusAnnotations_Critical_16xLG;
-            Font fnt = new Font(Font.FontFamily, 8);
-            TextRenderer.DrawText(g, TabPages[index].Text, fnt, r, SystemColors.WindowText, TextFormatFlags.VerticalCenter);
+            using (Font fnt = new Font(Font.FontFamily, 8))
+                TextRenderer.DrawText(g, TabPages[index].Text, fnt, r, SystemColors.WindowText, TextFormatFlags.VerticalCenter);
 
             // The selected tab gets the coloured icon, the others the second resource.
             if (index == SelectedIndex)

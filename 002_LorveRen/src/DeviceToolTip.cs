@@ -60,7 +60,8 @@ namespace LorveRen
             g.FillRectangle(br, e.Bounds);
             // The rectangle is one pixel smaller so the right and bottom edges of the 4 px border
             // stay inside the bounds.
-            g.DrawRectangle(new Pen(MainWindow.clObvizaOrig, 4), new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1));
+            using (Pen border = new Pen(MainWindow.clObvizaOrig, 4))
+                g.DrawRectangle(border, new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1));
 
             int SectionY = 5;
 

@@ -32,6 +32,7 @@ namespace LorveRen
 
 			bt_finish.Click += (o, e) => Close();
 			GUI.PKT_Device.OnProgressChanged += OnProgressChanged;
+			FormClosed += (o, e) => GUI.PKT_Device.OnProgressChanged -= OnProgressChanged;
 			// Closing is refused while bt_finish is disabled, so the window stays open until
 			// RunWorkerCompleted re-enables it.
 			FormClosing += (o, e) => e.Cancel = !bt_finish.Enabled;

@@ -50,8 +50,9 @@ namespace LorveRen
             g.FillRectangle(bgbrush, e.Bounds);
             // Width-1 and Height-1 keep the right and bottom edges of the frame inside the bounds.
             // The 4 px pen is centred on the edge, so part of it is clipped.
-            g.DrawRectangle(new Pen(MainWindow.clObvizaOrig, 4), 
-                new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width-1, e.Bounds.Height-1));
+            using (Pen border = new Pen(MainWindow.clObvizaOrig, 4))
+                g.DrawRectangle(border, 
+                    new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width-1, e.Bounds.Height-1));
 
             // Draw the text.
             int itemHeight = 5;

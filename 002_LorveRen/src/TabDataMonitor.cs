@@ -161,14 +161,16 @@ namespace LorveRen
         {
             if (sender.Equals(GUI.tv_sendreceive_send))
             {
-                // In hex mode (index 0) spaces are removed. Setting Text raises TextChanged again,
-                // and that second pass finds no spaces. This branch returns before any
-                // highlighting.
+                // In hex mode (index 0) spaces are removed, and the caret keeps its place less the
+                // spaces removed. Setting Text raises TextChanged again, and that second pass
+                // finds no spaces. This branch returns before any highlighting.
                 if (GUI.cb_sendreceive_send.SelectedIndex == 0) //hex
                 {
                     // remove whitespaces as hex input must occur without whitespaces
+                    int oldCursorPosition = GUI.tv_sendreceive_send.SelectionStart;
+                    int oldLength = GUI.tv_sendreceive_send.Text.Length;
                     GUI.tv_sendreceive_send.Text = GUI.tv_sendreceive_send.Text.Replace(" ", "");
-                    GUI.tv_sendreceive_send.SelectionStart = GUI.tv_sendreceive_send.Text.Length;
+                    GUI.tv_sendreceive_send.SelectionStart = Math.Max(0, oldCursorPosition - (oldLength - GUI.tv_sendreceive_send.Text.Length));
                     return;
                 }
 
@@ -220,10 +222,11 @@ namespace LorveRen
                     //Space is pressed and not in Hex mode
                     else if (arguments.KeyCode == Keys.Space && GUI.cb_sendreceive_send.SelectedIndex != 0)
                     {
+                        // The space goes in as "0x20" at the caret, and the key's own char is dropped.
                         int oldCursorPosition = GUI.tv_sendreceive_send.SelectionStart;
-                        GUI.tv_sendreceive_send.Text = GUI.tv_sendreceive_send.Text.Replace(" ", "0x20");
+                        GUI.tv_sendreceive_send.Text = GUI.tv_sendreceive_send.Text.Insert(oldCursorPosition, "0x20");
                         GUI.tv_sendreceive_send.SelectionStart = oldCursorPosition + 4;
-                        arguments.Handled = true;
+                        arguments.SuppressKeyPress = true;
                     }
 
                     // key up is pressed, show arrow key functionality
@@ -686,8 +689,9 @@ namespace LorveRen
 
             if (!rtb.Text.Equals("") && rtb.Text.Length > 0)
             {
-                // Clearing and re-appending line by line refits the text after a resize.
-                string[] txt = rtb.Text.Split(new char[] { '\n' });
+                // Clearing and re-appending line by line refits the text after a resize; the text
+                // ends with one newline however often it is refitted.
+                string[] txt = rtb.Text.TrimEnd('\n').Split(new char[] { '\n' });
                 rtb.Clear();
                 foreach (string s in txt)
                 {
@@ -711,7 +715,7 @@ namespace LorveRen
 
             if (!rtb.Text.Equals("") && rtb.Text.Length > 0)
             {
-                string[] txt = rtb.Text.Split(new char[] { '\n' });
+                string[] txt = rtb.Text.TrimEnd('\n').Split(new char[] { '\n' });
                 rtb.Clear();
                 foreach (string s in txt)
                 {

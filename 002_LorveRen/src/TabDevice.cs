@@ -156,8 +156,9 @@ namespace LorveRen
                     OpenFileDialog dlgLogFile = new OpenFileDialog();
                     dlgLogFile.Title = "Select Log File";
                     dlgLogFile.Filter = "TXT files|*.txt";
-                    // The dialog starts in the folder of the current log file.
-                    dlgLogFile.InitialDirectory = Directory.GetParent(GUI.LOG_FILE).FullName;
+                    // The dialog starts in the folder of the current log file, when the box names one.
+                    if (!String.IsNullOrWhiteSpace(GUI.LOG_FILE) && Directory.GetParent(GUI.LOG_FILE) != null)
+                        dlgLogFile.InitialDirectory = Directory.GetParent(GUI.LOG_FILE).FullName;
                     if (dlgLogFile.ShowDialog() == DialogResult.OK)
                     {
                         // Setting Text raises OnTextChanged, which updates LOG_FILE. The new file

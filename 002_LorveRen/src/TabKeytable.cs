@@ -110,16 +110,16 @@ namespace LorveRen
                     {
                         // The same KeyTable dialog serves both directions. The upload branch
                         // differs only in passing false here.
-                        KeyTable kt = new KeyTable(this.GUI, this.GUI.cb_file_type.SelectedIndex, true);
-                        kt.ShowDialog();
+                        using (KeyTable kt = new KeyTable(this.GUI, this.GUI.cb_file_type.SelectedIndex, true))
+                            kt.ShowDialog();
                     }
                 }
                 else if (sender.Equals(this.GUI.bt_file_up_read))
                 {
                     if (MessageBox.Show("ATTENTION:\nNow uploading " + this.ModeName + "...\nPlease do not interrupt procedure.\nPlease do not move the mouse or GlidePad.", "Uploading " + this.ModeName, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                     {
-                        KeyTable kt = new KeyTable(this.GUI, this.GUI.cb_file_type.SelectedIndex, false);
-                        kt.ShowDialog();
+                        using (KeyTable kt = new KeyTable(this.GUI, this.GUI.cb_file_type.SelectedIndex, false))
+                            kt.ShowDialog();
                     }
                 }
                 else if (sender.Equals(this.GUI.bt_keytable_refresh))

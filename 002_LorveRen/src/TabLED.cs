@@ -26,10 +26,10 @@ namespace LorveRen
 
             // 0x14, 0x90 and 0x91 are the Win32 virtual-key codes for Caps Lock, Num Lock and
             // Scroll Lock. GetKeyState sets the low bit when the key is toggled and the high bit
-            // while it is held, so the masked test is true in either case.
-            bool capsLED = ((GetKeyState(0x14) & 0xffff) != 0);
-            bool numLED = ((GetKeyState(0x90) & 0xFFFF) != 0);
-            bool scrollLED = ((GetKeyState(0x91) & 0xFFFF) != 0);
+            // while it is held; the LED follows the toggle bit alone.
+            bool capsLED = ((GetKeyState(0x14) & 0x0001) != 0);
+            bool numLED = ((GetKeyState(0x90) & 0x0001) != 0);
+            bool scrollLED = ((GetKeyState(0x91) & 0x0001) != 0);
 
             GUI.btLedCaps.Checked = capsLED;
             GUI.btLedNum.Checked = numLED;
@@ -127,9 +127,9 @@ namespace LorveRen
                 if (sender.Equals(GUI.bt_led_reset))
                 { // "Reset LEDs" button pressed
                     // Reset LED status
-                    bool capsLED = ((GetKeyState(0x14) & 0xffff) != 0);
-                    bool numLED = ((GetKeyState(0x90) & 0xFFFF) != 0);
-                    bool scrollLED = ((GetKeyState(0x91) & 0xFFFF) != 0);
+                    bool capsLED = ((GetKeyState(0x14) & 0x0001) != 0);
+                    bool numLED = ((GetKeyState(0x90) & 0x0001) != 0);
+                    bool scrollLED = ((GetKeyState(0x91) & 0x0001) != 0);
 
                     GUI.btLedCaps.Checked = capsLED;
                     GUI.btLedNum.Checked = numLED;

@@ -157,8 +157,9 @@ namespace LorveRen
                     dlgLogFile.Title = "Select Log File";
                     dlgLogFile.Filter = "TXT files|*.txt";
                     // The dialog starts in the folder of the current log file, when the box names one.
-                    if (!String.IsNullOrWhiteSpace(GUI.LOG_FILE) && Directory.GetParent(GUI.LOG_FILE) != null)
-                        dlgLogFile.InitialDirectory = Directory.GetParent(GUI.LOG_FILE).FullName;
+                    DirectoryInfo logFolder = String.IsNullOrWhiteSpace(GUI.LOG_FILE) ? null : Directory.GetParent(GUI.LOG_FILE);
+                    if (logFolder != null)
+                        dlgLogFile.InitialDirectory = logFolder.FullName;
                     if (dlgLogFile.ShowDialog() == DialogResult.OK)
                     {
                         // Setting Text raises OnTextChanged, which updates LOG_FILE. The new file

@@ -41,7 +41,8 @@ namespace LorveRen
             LinearGradientBrush myLGB = new LinearGradientBrush(e.Bounds, Color.White, Color.White, 45);
             g.FillRectangle(myLGB, e.Bounds);
             // Width and height minus one keep the right and bottom edges inside the bounds.
-            g.DrawRectangle(new Pen(MainWindow.clObvizaOrig, 4), new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1));
+            using (Pen border = new Pen(MainWindow.clObvizaOrig, 4))
+                g.DrawRectangle(border, new Rectangle(e.Bounds.X, e.Bounds.Y, e.Bounds.Width - 1, e.Bounds.Height - 1));
             g.DrawImage(this.Pic.Image, 0, 0, this.Pic.Size.Width * 3, this.Pic.Size.Height * 3);
             myLGB.Dispose();
         }  

@@ -55,14 +55,10 @@ namespace LorveRen
                     break;
             }
 
-            // When GetLogFile returns a path, logging starts at once and the log settings are
-            // locked, as in OnCheckedChange when logging is switched on.
+            // When GetLogFile returns a path, logging starts at once and, if it starts, the log
+            // settings are locked, as in OnCheckedChange when logging is switched on.
             if (!GUI.LOG_FILE.Equals(""))
             {
-                GUI.tv_device_logfile.Enabled = false;
-                GUI.bt_device_logfile.Enabled = false;
-                GUI.cb_log_append.Enabled = false;
-                GUI.cb_loglevel.Enabled = false;
                 LoggingLevel = 0;
                 // Converts the index back to a level. Index 0 gives 3, so a stored level outside
                 // the table restarts at 3. A stored 63 selects index 4 and starts again with 63.
@@ -84,8 +80,11 @@ namespace LorveRen
                         LoggingLevel = 3;
                         break;
                 }
-                GUI.mGALLARIA.StartLog(GUI.LOG_FILE, GUI.cb_log_append.Checked, LoggingLevel);
-                GUI.bt_logging.Checked = true;
+                GUI.bt_logging.Checked = GUI.mGALLARIA.StartLog(GUI.LOG_FILE, GUI.cb_log_append.Checked, LoggingLevel) == ErrorStatus.Succeeded;
+                GUI.tv_device_logfile.Enabled = !GUI.bt_logging.Checked;
+                GUI.bt_device_logfile.Enabled = !GUI.bt_logging.Checked;
+                GUI.cb_log_append.Enabled = !GUI.bt_logging.Checked;
+                GUI.cb_loglevel.Enabled = !GUI.bt_logging.Checked;
             }
             else
             {

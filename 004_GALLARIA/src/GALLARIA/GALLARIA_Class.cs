@@ -693,9 +693,9 @@ namespace GALLARIA
                 IniFile.Write("Logging", "FileAppend", (Append) ? "On" : "Off", "");
             }
             // The log level is passed as a 16-bit value, so levels above 65535 are truncated.
-            USB_HID.StartLog(LogFile, Append, (ushort)LogLevel);
+            int status = USB_HID.StartLog(LogFile, Append, (ushort)LogLevel);
             USB_HID.WriteLog(1, "Logging PKTUSB API started", "");
-            return ErrorStatus.Succeeded;
+            return status;
         }
 
         /// <returns></returns>

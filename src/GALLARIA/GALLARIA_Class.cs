@@ -211,10 +211,10 @@ namespace GALLARIA
                 IniFile.checkForLocalFile();                
                 // Only the exact lowercase string "true" counts as true; "True" or "1" read as
                 // false.
-                settings.StoreRFID = (IniFile.Read("Common", "StoreRFID", "false", "").Equals("true")) ? true : false;
-                settings.ReadRFID = (IniFile.Read("Common", "ReadRFID", "true", "").Equals("true")) ? true : false;
-                settings.MSRSentinels = (IniFile.Read("Common", "MSRSentinels", "true", "").Equals("true")) ? true : false;
-                settings.MSRChecksum = (IniFile.Read("Common", "MSRChecksum", "true", "").Equals("true")) ? true : false;
+                settings.StoreRFID = IniFile.Read("Common", "StoreRFID", "false", "").Equals("true");
+                settings.ReadRFID = IniFile.Read("Common", "ReadRFID", "true", "").Equals("true");
+                settings.MSRSentinels = IniFile.Read("Common", "MSRSentinels", "true", "").Equals("true");
+                settings.MSRChecksum = IniFile.Read("Common", "MSRChecksum", "true", "").Equals("true");
                 settings.EnabledBarcodes = IniFile.Read("Common", "EnabledBarcodes", "", "");
 
                 CleanUpThread = new BackgroundWorker();
@@ -326,7 +326,7 @@ namespace GALLARIA
 
         #region destructor
         /// <summary>
-        /// Destructor for PKTUSB_API
+        /// Destructor for GALLARIA_Class
         /// </summary>
         ~GALLARIA_Class()
         {
@@ -360,7 +360,7 @@ namespace GALLARIA
 
         #region Properties
         /// <summary>
-        /// Respesents the version of the DLL
+        /// Represents the version of the DLL
         /// </summary>
         public string VersionDLL
         {
@@ -442,11 +442,11 @@ namespace GALLARIA
 
                         }
                         // Only the low 16 bits are kept; for example a sum of 70000 returns 4464.
-                        return (int)(checksum & 0xFFFF);
+                        return checksum & 0xFFFF;
                     }
                     else
                     {
-                        return (int)(CRC16.buildCRCint(data, 0, 0) & 0xFFFF);
+                        return CRC16.buildCRCint(data, 0, 0) & 0xFFFF;
                     }
                 }
             }
@@ -694,14 +694,14 @@ namespace GALLARIA
             }
             // The log level is passed as a 16-bit value, so levels above 65535 are truncated.
             int status = USB_HID.StartLog(LogFile, Append, (ushort)LogLevel);
-            USB_HID.WriteLog(1, "Logging PKTUSB API started", "");
+            USB_HID.WriteLog(USB_HID.WriteLog_Info, "Logging PKTUSB API started", "");
             return status;
         }
 
         /// <returns></returns>
         public int StopLog()
         {
-            USB_HID.WriteLog(1, "Logging PKTUSB API stopped", "");
+            USB_HID.WriteLog(USB_HID.WriteLog_Info, "Logging PKTUSB API stopped", "");
             USB_HID.StopLog();
             IniFile.DeleteSection("Logging", "");
             return ErrorStatus.Succeeded;
@@ -739,7 +739,7 @@ namespace GALLARIA
         public bool GetLogFileAppend()
         {
             // Any value other than "on", in any case, reads as false.
-            return IniFile.Read("Logging", "FileAppend", "Off", "").ToLower().Equals("on") ? true : false;
+            return IniFile.Read("Logging", "FileAppend", "Off", "").ToLower().Equals("on");
         }
 
         #endregion
@@ -773,7 +773,7 @@ namespace GALLARIA
             // the new one; reversing these steps would compare a list with itself.
             connectedDeviceList = USB_HID.GetPKTDeviceList();
             
-            int foundDevices1 = connectedDeviceList.Count;
+            int foundDevicesAfter = connectedDeviceList.Count;
             
             
             foreach (DeviceInfo info in connectedDeviceList)
@@ -793,12 +793,12 @@ namespace GALLARIA
             ushort changeStatus = USB_HID.DeviceChanged(device);
             // Bit 0x0001 of the status word means connected and bit 0x0002 means opened; for
             // example a status of 3 sets both flags and a status of 2 sets only opened.
-            bool newIsConnected = ((changeStatus & 0x0001) != 0x00),
-                newIsOpened = ((changeStatus & 0x0002) != 0x00);
+            bool newIsConnected = ((changeStatus & USB_HID.PKT_DEVICE_CONNECTED) != 0x00),
+                newIsOpened = ((changeStatus & USB_HID.PKT_DEVICE_OPEN) != 0x00);
             // When the device count is unchanged and both flags compare equal, the two snapshots
             // cannot tell what happened, so a set connected bit from DeviceChanged is taken as a
             // connection change.
-            if((foundDevices == foundDevices1) && (connectionChanged == openingChanged))
+            if((foundDevices == foundDevicesAfter) && (connectionChanged == openingChanged))
             {
                 if (newIsConnected)
                     connectionChanged = true;
@@ -817,7 +817,7 @@ namespace GALLARIA
 
                 TriggerOnDeviceStatusChangedEvent(new OnDeviceStatusChanged(connectedDeviceList, changedDevice, connectionChanged, openingChanged));
 
-                USB_HID.WriteLog(0x08, "OnDeviceStatusChanged event triggered", "");
+                USB_HID.WriteLog(USB_HID.WriteLog_Debug, "OnDeviceStatusChanged event triggered", "");
             }
         }
 

@@ -168,19 +168,19 @@ namespace GALLARIA {
             try {
                 String line;
 
-                int f_iSec = -1;
+                int iLine = -1;
                 int iSecLine = -1;
-                int f_iKey = -1;
+                int iKeyLine = -1;
                 bool inSec = false;
 
                 while((line = sr.ReadLine()) != null) {
                     // Steht vor der ersten Zeile ein Byte-Order-Mark, wird es entfernt.
                     // Wird dieses nicht entfernt, kann es sein, dass die erste [Section] nie gelesen / erkannt wird
-                    if(f_iSec == -1 && line.StartsWith("\uFEFF", StringComparison.Ordinal))
+                    if(iLine == -1 && line.StartsWith("\uFEFF", StringComparison.Ordinal))
                         line = line.Substring(1);
 
                     lines.Add(line);
-                    f_iSec++;
+                    iLine++;
 
                     // Section suchen
                     if(!line.StartsWith(";")) {
@@ -194,7 +194,7 @@ namespace GALLARIA {
                                 // Only the first header that exactly matches the name is used;
                                 // comparison is case-sensitive.
                                 if(line.Substring(1, line.Length - 2).Equals(Section)) {
-                                    iSecLine = f_iSec;
+                                    iSecLine = iLine;
                                 }
                             }
                         } else if(!inSec) {
@@ -207,7 +207,7 @@ namespace GALLARIA {
                                     if(s[0].Equals(Key)) {
                                         // If the key occurs several times in the section, the last
                                         // occurrence is the one replaced.
-                                        f_iKey = f_iSec;
+                                        iKeyLine = iLine;
                                     }
                                 }
                             }
@@ -221,12 +221,12 @@ namespace GALLARIA {
                 if(iSecLine < 0) {
                     lines.Add("[" + Section + "]");
                     lines.Add(Key + "=" + Value);
-                } else if(f_iKey < 0) {
+                } else if(iKeyLine < 0) {
                     // A new key goes directly under the header, ahead of any existing keys.
                     lines.Insert(iSecLine + 1, Key + "=" + Value);
                 } else {
-                    lines.RemoveAt(f_iKey);
-                    lines.Insert(f_iKey, Key + "=" + Value);
+                    lines.RemoveAt(iKeyLine);
+                    lines.Insert(iKeyLine, Key + "=" + Value);
                 }
 
                 // The whole file is rewritten from the collected lines. If the process stops
@@ -258,16 +258,16 @@ namespace GALLARIA {
             try {
                 String line;
 
-                int f_iSec = -1;
+                int iLine = -1;
                 int iSecLine = -1;
-                int f_iKey = -1;
+                int iKeyLine = -1;
                 bool inSec = false;
 
                 // Unlike Write, no first character is stripped here, so a first header behind a
                 // BOM is not recognised.
                 while((line = sr.ReadLine()) != null) {
                     lines.Add(line);
-                    f_iSec++;
+                    iLine++;
 
                     // Section suchen
                     if(!line.StartsWith(";")) {
@@ -276,7 +276,7 @@ namespace GALLARIA {
                                 inSec = true; // Es ist schon ein Segment in Funktion gewesen, die gesuchte muss aber dennoch gespeichert werden.
                             else {
                                 if(line.Substring(1, line.Length - 2).Equals(Section)) {
-                                    iSecLine = f_iSec;
+                                    iSecLine = iLine;
                                 }
                             }
                         } else if(!inSec) {
@@ -286,7 +286,7 @@ namespace GALLARIA {
                                 String[] s = line.Split(new Char[] { '=' }, 2);
                                 if(s.Length == 2) {
                                     if(s[0].Equals(Key)) {
-                                        f_iKey = f_iSec;
+                                        iKeyLine = iLine;
                                     }
                                 }
                             }
@@ -297,8 +297,8 @@ namespace GALLARIA {
 
                 // The file is only rewritten when both the section and the key were found;
                 // otherwise it stays untouched.
-                if(iSecLine >= 0 && f_iKey >= 0) {
-                    lines.RemoveAt(f_iKey);
+                if(iSecLine >= 0 && iKeyLine >= 0) {
+                    lines.RemoveAt(iKeyLine);
                     using(StreamWriter sw = new StreamWriter(mFile, false)) {
                         foreach(String l in lines) {
                             sw.WriteLine(l);
@@ -321,13 +321,13 @@ namespace GALLARIA {
 
             // Section löschen
             List<String> lines = new List<String>();
-            List<int> ikeys = new List<int>();
+            List<int> iKeyLines = new List<int>();
 
             StreamReader sr = new StreamReader(mFile);
             try {
                 String line;
 
-                int f_iSec = -1;
+                int iLine = -1;
                 int iSecLine = -1;
                 bool inSec = false;
                 // Set when the section holds any comment line. The header is then kept, so those
@@ -338,7 +338,7 @@ namespace GALLARIA {
                 // therefore never matches, but it does end the wanted section.
                 while((line = sr.ReadLine()) != null) {
                     lines.Add(line);
-                    f_iSec++;
+                    iLine++;
 
                     // Section suchen
                     if(line.StartsWith("[") && line.EndsWith("]") && line.Length > 2) {
@@ -346,7 +346,7 @@ namespace GALLARIA {
                             inSec = true; // Es ist schon ein Segment in Funktion gewesen, die gesuchte muss aber dennoch gespeichert werden.
                         else {
                             if(line.Substring(1, line.Length - 2).Equals(Section)) {
-                                iSecLine = f_iSec;
+                                iSecLine = iLine;
                             }
                         }
                     } else if(!inSec) {
@@ -356,7 +356,7 @@ namespace GALLARIA {
                             if(line.StartsWith(";")) // Fix: falls noch keine Daten in der Section sind, jedoch Kommentare.
                                 isCommented = true;
                             else if(line.Contains("=") && !line.StartsWith("=") && !line.EndsWith("="))
-                                ikeys.Add(f_iSec);
+                                iKeyLines.Add(iLine);
                         }
                     }
                 }
@@ -370,11 +370,11 @@ namespace GALLARIA {
                         count++;
                     }
 
-                    if(ikeys.Count > 0) {
-                        foreach(int i in ikeys) {
-                            // ikeys is in ascending order, and every earlier removal shifts later
-                            // indices down by one, so count corrects that. Example: header at 2,
-                            // keys at 3 and 4 are removed at 2, 2 and 2.
+                    if(iKeyLines.Count > 0) {
+                        foreach(int i in iKeyLines) {
+                            // iKeyLines is in ascending order, and every earlier removal shifts
+                            // later indices down by one, so count corrects that. Example: header
+                            // at 2, keys at 3 and 4 are removed at 2, 2 and 2.
                             lines.RemoveAt(i - count);
                             count++;
                         }

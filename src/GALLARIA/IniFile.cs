@@ -78,7 +78,7 @@ namespace GALLARIA {
             // 28000 chars must equal the Size argument below; a value longer than that comes back
             // cut off.
             System.Text.StringBuilder retVal = new System.Text.StringBuilder(28000);
-            GetPrivateProfileString(Section, Key, Default, retVal, 28000, new FileInfo(mIniFile).FullName.ToString());
+            GetPrivateProfileString(Section, Key, Default, retVal, 28000, new FileInfo(mIniFile).FullName);
             // The builder holds only what GetPrivateProfileString copied in; any embedded NUL
             // characters are stripped before returning.
             return retVal.ToString().Replace("\0", "");
@@ -101,7 +101,7 @@ namespace GALLARIA {
                 return ErrorStatus.InvalidValue;    
 
             // Write to INI
-            if(WritePrivateProfileString(Section, Key, Value, new FileInfo(mIniFile).FullName.ToString()) == 0)
+            if(WritePrivateProfileString(Section, Key, Value, new FileInfo(mIniFile).FullName) == 0)
                 return ErrorStatus.WriteFailed;
             return ErrorStatus.Succeeded;
         }
@@ -169,10 +169,10 @@ namespace GALLARIA {
                     // Prüfe auf Existenz / Zugriff
                     if(!Directory.Exists(DIR))
                         Directory.CreateDirectory(DIR);
-                    if(!File.Exists(new FileInfo(mIniFile).FullName.ToString())) {
+                    if(!File.Exists(new FileInfo(mIniFile).FullName)) {
                         // The first line is written without a section header; the INI API ignores
                         // it until the first [Section].
-                        using(StreamWriter tw = new StreamWriter(new FileInfo(mIniFile).FullName.ToString(), true)) {
+                        using(StreamWriter tw = new StreamWriter(new FileInfo(mIniFile).FullName, true)) {
                             tw.WriteLine("Auto created ObreLio " + mIniFile + " file");
                             tw.Close();
                         }
@@ -182,11 +182,11 @@ namespace GALLARIA {
                     return true;
                 } else {
                     // Checke if file exists
-                    if(File.Exists(new FileInfo(mIniFile).FullName.ToString())){
+                    if(File.Exists(new FileInfo(mIniFile).FullName)){
                         try {
                             // Opening in append mode and closing at once tests write access
                             // without changing the file.
-                            using(StreamWriter tw = new StreamWriter(new FileInfo(mIniFile).FullName.ToString(), true)) {
+                            using(StreamWriter tw = new StreamWriter(new FileInfo(mIniFile).FullName, true)) {
                                 tw.Close();
                             }
                             return true;

@@ -58,7 +58,7 @@ namespace GALLARIA
                     USB_HID.ClaimDevice(Info.DevicePath, true);
             }
             // Another thread may hold the claim file for a moment; the device then stays unclaimed.
-            catch (IOException e) { USB_HID.WriteLog(2, e.ToString()); }
+            catch (IOException e) { USB_HID.WriteLog(USB_HID.WriteLog_Error, e.ToString()); }
             // The delegate is kept in a field so the native side's callback target is not
             // collected while it is registered.
             dataEventCallback = new USB_HID.DataEventCallback(HandleDataEvent);
@@ -79,7 +79,7 @@ namespace GALLARIA
             {
                 USB_HID.ClaimDevice(Info.DevicePath, false);
             }
-            catch (IOException e) { USB_HID.WriteLog(2, e.ToString()); }
+            catch (IOException e) { USB_HID.WriteLog(USB_HID.WriteLog_Error, e.ToString()); }
         }
 
         #region identity
@@ -188,7 +188,7 @@ namespace GALLARIA
                     Raise(fields, packet);
                 }
             }
-            catch (Exception e) { USB_HID.WriteLog(2, e.ToString()); }
+            catch (Exception e) { USB_HID.WriteLog(USB_HID.WriteLog_Error, e.ToString()); }
         }
 
         private static bool IsAnswer(string[] fields, string[] want)

@@ -19,7 +19,7 @@ namespace GALLARIA
         private USB_Device Parent;
 
 
-        //Native USB DLL access variebles
+        //Native USB DLL access variables
         private const string _32_DLL = "PKTUSB32.dll";
         private const string _64_DLL = "PKTUSB64.dll";
 
@@ -47,17 +47,17 @@ namespace GALLARIA
         /// These are level values passed straight to the native log calls. WriteLogData always logs
         /// at WriteLog_Data.
         /// </summary>
-        private const UInt16 WriteLog_Info = 1;
-        private const UInt16 WriteLog_Error = 2;
-        private const UInt16 WriteLog_Debug = 8;
-        private const UInt16 WriteLog_Data = 32;
+        internal const UInt16 WriteLog_Info = 1;
+        internal const UInt16 WriteLog_Error = 2;
+        internal const UInt16 WriteLog_Debug = 8;
+        internal const UInt16 WriteLog_Data = 32;
 
         /// <summary>
         /// These are bit flags tested against PKTHID_ATTRIBUTES.DeviceStatus, so one status can
         /// carry both. For example, a status of 3 means connected and open.
         /// </summary>
-        private const UInt16 PKT_DEVICE_CONNECTED = 1;
-        private const UInt16 PKT_DEVICE_OPEN = 2;
+        internal const UInt16 PKT_DEVICE_CONNECTED = 1;
+        internal const UInt16 PKT_DEVICE_OPEN = 2;
 
         /// <summary>
         /// These control characters frame the newer version packet parsed in GetPKTDeviceFromList.
@@ -280,11 +280,11 @@ namespace GALLARIA
         /// caller gets no signal that registration failed.
         /// </summary>
         internal
-            static void SetDeviceEventCallback(string devcie, DeviceEventCallback callback)
+            static void SetDeviceEventCallback(string device, DeviceEventCallback callback)
         {
             try
             {
-                setDeviceEventCallback(devcie, callback);
+                setDeviceEventCallback(device, callback);
                 WriteLog(WriteLog_Debug, "Set device event callback");
             }
             catch (Exception e) { USB_HID.WriteLog(WriteLog_Error, e.ToString()); }
@@ -300,11 +300,11 @@ namespace GALLARIA
         }
 
         internal
-            static void SetDataEventCallback(string devcie, DataEventCallback callback)
+            static void SetDataEventCallback(string device, DataEventCallback callback)
         {
             try
             {
-                setDataEventCallback(devcie,  callback);
+                setDataEventCallback(device,  callback);
                 WriteLog(WriteLog_Debug, "Set data event callback");
             }
             catch (Exception e) { USB_HID.WriteLog(WriteLog_Error, e.ToString()); } 
@@ -746,13 +746,13 @@ namespace GALLARIA
                             else if (idx == 2)
                                 d.FirmwareDate = lsv[idx];
                             else if (lsv[idx].StartsWith("BL") && lsv[idx].Length > 3)
-                                d.BootloaderVersion = lsv[idx].Substring(3); // elimiated BL prefix
+                                d.BootloaderVersion = lsv[idx].Substring(3); // eliminated BL prefix
                             else if (lsv[idx].StartsWith("ID") && lsv[idx].Length > 3)
-                                d.ProductCode = lsv[idx].Substring(3); // elimiated ID prefix
+                                d.ProductCode = lsv[idx].Substring(3); // eliminated ID prefix
                             else if (lsv[idx].StartsWith("SN") && lsv[idx].Length > 3)
-                                d.SerialNumber = lsv[idx].Substring(3); // elimiated SN prefix
+                                d.SerialNumber = lsv[idx].Substring(3); // eliminated SN prefix
                             else if (lsv[idx].StartsWith("HW") && lsv[idx].Length > 3)
-                                d.ProductNumber = lsv[idx].Substring(3); // elimiated HW prefix
+                                d.ProductNumber = lsv[idx].Substring(3); // eliminated HW prefix
                         }
                     }
 

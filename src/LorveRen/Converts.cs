@@ -120,7 +120,7 @@ namespace LorveRen
                 }
                 else
                 {
-                    ret += ((char)(data[i])).ToString();
+                    ret += (char)data[i];
                 }
             }
 
@@ -142,7 +142,7 @@ namespace LorveRen
                 }
                 else
                 {
-                    ret += ((char)(data[i])).ToString();
+                    ret += (char)data[i];
                 }
             }
 

@@ -359,7 +359,7 @@ namespace LorveRen
             // Repaints the gradient at the current width and height on every Paint, so it follows
             // resizing.
             this.Paint += (object o, PaintEventArgs e) => {
-                MainWindow.PaintGardient(o, e, MainWindow.clObvizaOrig, MainWindow.clObvizaEnd, 90, this.Width, this.Height);
+                MainWindow.PaintGradient(o, e, MainWindow.clObvizaOrig, MainWindow.clObvizaEnd, 90, this.Width, this.Height);
             };
 
             // Tab helpers other than Barcode are created only with a device. The event handlers

@@ -29,7 +29,7 @@ namespace LorveRen
             // Stays visible for 10 seconds.
             AutoPopDelay = 10000;
             // May be null. OnPopup and OnDraw both leave out the picture row when it is.
-            DeviceImage = (Image)DevicePictures.Get(DeviceInfo);
+            DeviceImage = DevicePictures.Get(DeviceInfo);
         }
 
         private void OnPopup(object sender, PopupEventArgs e)
@@ -77,7 +77,7 @@ namespace LorveRen
 
             if (DeviceImage != null)
             {
-                g.DrawImage((Image)DeviceImage, e.Bounds.X + 5, e.Bounds.Y + SectionY, 90, 45);
+                g.DrawImage(DeviceImage, e.Bounds.X + 5, e.Bounds.Y + SectionY, 90, 45);
                 SectionY += 50;
             }
 

@@ -58,7 +58,7 @@ namespace LorveRen
                 // the window may be closing
                 catch (InvalidOperationException) { }
             };
-            Paint += (object o, PaintEventArgs e) => PaintGardient(o, e, clObvizaOrig, clObvizaEnd, 90, Width, Height);
+            Paint += (object o, PaintEventArgs e) => PaintGradient(o, e, clObvizaOrig, clObvizaEnd, 90, Width, Height);
         }
 
         private void InitializeComponent()
@@ -122,7 +122,7 @@ namespace LorveRen
         /// Paints the window's background as a gradient from one colour to the other at the given
         /// angle.
         /// </summary>
-        public static void PaintGardient(object sender, PaintEventArgs e, Color from, Color to, float angle, int width, int height)
+        public static void PaintGradient(object sender, PaintEventArgs e, Color from, Color to, float angle, int width, int height)
         {
             if (width <= 0 || height <= 0)
                 return;

@@ -17,7 +17,7 @@ namespace LorveRen
     public class TabDataMonitor
     {
         /// <summary>
-        /// Connection to WELVIZO_Device of GUI for calling functions from GALLARIA_Class.
+        /// Connection to PKT_Device of GUI for calling functions from GALLARIA_Class.
         /// </summary>
         private Device GUI;
 

@@ -328,10 +328,10 @@ namespace LorveRen
                 GUI.bt_device_open.Enabled = false;
                 GUI.toolTip1.SetToolTip(GUI.bt_device_open, "Select devices to open");
 
-                BackgroundWorker BackgroundWorker1 = new BackgroundWorker();
+                BackgroundWorker backgroundWorker = new BackgroundWorker();
 
-                BackgroundWorker1.WorkerReportsProgress=true;
-                BackgroundWorker1.DoWork += delegate (object o, DoWorkEventArgs args)
+                backgroundWorker.WorkerReportsProgress=true;
+                backgroundWorker.DoWork += delegate (object o, DoWorkEventArgs args)
                 {
                     if (WORKAROUND_SN)
                     {
@@ -346,7 +346,7 @@ namespace LorveRen
                 
                 
 
-                BackgroundWorker1.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
+                backgroundWorker.RunWorkerCompleted += delegate (object o, RunWorkerCompletedEventArgs args)
                     {
                         // All device boxes are removed and rebuilt from liDevices, so checks made
                         // before the refresh are lost.
@@ -509,7 +509,7 @@ namespace LorveRen
                             }
                         }
                     };
-                    BackgroundWorker1.RunWorkerAsync();
+                    backgroundWorker.RunWorkerAsync();
             }
             catch (Exception exc)
             {

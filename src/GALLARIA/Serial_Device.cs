@@ -65,7 +65,7 @@ namespace GALLARIA {
 
                     // A failed enable throws into the catch, which closes the port before the next
                     // try.
-                    if (Write(GALLARIA.Serial_Device.ENABLE_SCANNING) <= 0)
+                    if (Write(ENABLE_SCANNING) <= 0)
                     {
                         throw new Exception();
                     }
@@ -94,7 +94,7 @@ namespace GALLARIA {
 
         public static byte[] BEEP_OFF = new byte[] { (byte)'B', (byte)'E', (byte)'P', (byte)'L', (byte)'V', (byte)'L', (byte)'0' };
         public static byte[] BEEP_ON = new byte[] {(byte)'B',(byte)'E',(byte)'P',(byte)'L',(byte)'V',(byte)'L',(byte)'3'};
-        public static byte[] BEEP = new byte[] { (byte)7 };
+        public static byte[] BEEP = new byte[] { 7 };
         private string PORT = "COM12";
         private const int BAUDRATE = 115200;
         private Parity PARITY = Parity.None;

@@ -9,10 +9,9 @@ namespace LorveRen
     {
         public static System.Drawing.Image Get(DeviceInfo d)
         {            
-            System.Drawing.Image p = LorveRen.Properties.Resources.Programmicon_usb;
             // The product code is tried first, then the firmware version, and the program icon is
             // used if neither matches.
-            p = GetPic(d.ProductCode);
+            System.Drawing.Image p = GetPic(d.ProductCode);
             if(p == null)
             {
                 p = GetPic(d.FirmwareVersion);
@@ -36,128 +35,128 @@ namespace LorveRen
             // longer name must stay ahead of any name it contains, for example mci96tk before
             // mci96 and pkt4000oem before pkt4000. Only spaces are removed, so "MCI-96" matches
             // nothing.
-            if (name.ToLower().Replace(" ", "").Contains("gik2700".ToLower()))
+            if (name.ToLower().Replace(" ", "").Contains("gik2700"))
             {
                 return LorveRen.Properties.Resources.gik2700;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("hospitouch".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("hospitouch"))
             {
                 return LorveRen.Properties.Resources.hospitouch;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc25".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc25"))
             {
                 return LorveRen.Properties.Resources.mc25;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc35".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc35"))
             {
                 return LorveRen.Properties.Resources.mc35;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc80".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc80"))
             {
                 return LorveRen.Properties.Resources.mc80;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc84".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc84"))
             {
                 return LorveRen.Properties.Resources.mc84;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci3100".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci3100"))
             {
                 return LorveRen.Properties.Resources.mci3100;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci3000".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci3000"))
             {
                 return LorveRen.Properties.Resources.mci3000;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci128".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci128"))
             {
                 return LorveRen.Properties.Resources.mci128;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci111".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci111"))
             {
                 return LorveRen.Properties.Resources.mci111;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci96tk".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci96tk"))
             {
                 return LorveRen.Properties.Resources.mci96tk;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci96".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci96"))
             {
                 return LorveRen.Properties.Resources.mci96;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci84".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci84"))
             {
                 return LorveRen.Properties.Resources.mci84;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci60".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci60"))
             {
                 return LorveRen.Properties.Resources.mci60;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mci30".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mci30"))
             {
                 return LorveRen.Properties.Resources.mci30;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc147".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc147"))
             {
                 return LorveRen.Properties.Resources.mc147;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc140".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc140"))
             {
                 return LorveRen.Properties.Resources.mc140;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mc128".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mc128"))
             {
                 return LorveRen.Properties.Resources.mc128;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("touchkey".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("touchkey"))
             {
                 // A name containing "touchkey" uses the mci96tk picture.
                 return LorveRen.Properties.Resources.mci96tk;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("ml2".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("ml2"))
             {
                 return LorveRen.Properties.Resources.ml2;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("ml4".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("ml4"))
             {
                 return LorveRen.Properties.Resources.ml4;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("msi60".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("msi60"))
             {
                 return LorveRen.Properties.Resources.msi60;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("mw8".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("mw8"))
             {
                 return LorveRen.Properties.Resources.mw8;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("pkt4000oem".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("pkt4000oem"))
             {
                 return LorveRen.Properties.Resources.pkt4000oem;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("pkt4000".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("pkt4000"))
             {
                 return LorveRen.Properties.Resources.pkt4000;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("sik21".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("sik21"))
             {
                 return LorveRen.Properties.Resources.sik21;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("sik65".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("sik65"))
             {
                 return LorveRen.Properties.Resources.sik65;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("sik2500".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("sik2500"))
             {
                 return LorveRen.Properties.Resources.sik2500;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("vc70alpha".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("vc70alpha"))
             {
                 return LorveRen.Properties.Resources.vc70alpha;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("vc70num".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("vc70num"))
             {
                 return LorveRen.Properties.Resources.vc70num;
             }
-            else if (name.ToLower().Replace(" ", "").Contains("voyager1450g".ToLower()))
+            else if (name.ToLower().Replace(" ", "").Contains("voyager1450g"))
             {
                 return LorveRen.Properties.Resources.voyager1450g;
             }
